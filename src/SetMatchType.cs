@@ -1,0 +1,120 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SetMatchType : MonoBehaviour
+{
+	public	GameObject		theGameManager;
+	public	deal_CardsV2	script;
+	
+	public 	bool	booleanMatch3;
+	public	bool	booleanMatch5;
+	public	bool	booleanMatch7;
+	public	bool	booleanMatch9;
+	
+	public 	bool	booleanMatchBalanced3;
+	public	bool	booleanMatchBalanced5;
+	public	bool	booleanMatchBalanced7;
+	public	bool	booleanMatchBalanced9;
+	
+	public	GameObject	standButton;
+	public	GameObject	endTurnButton;
+	public	GameObject	arcadeModeObj;
+	public	GameObject	thisPanel;
+	
+	/// <summary>
+	/// GameObject.Find returns only active objects, so ArcadePanel, both buttons and gameManager
+	/// must be active when this starts.
+	/// </summary>
+	public void Start()
+	{
+		thisPanel								= GameObject.Find("ArcadePanel");
+		standButton								= GameObject.Find("stand_Button");
+		endTurnButton							= GameObject.Find("end_Turn_Button");
+		theGameManager							= GameObject.Find("gameManager");
+		script									= theGameManager.GetComponent<deal_CardsV2>();
+	}
+	
+	/// <summary>
+	/// StartGame runs as a coroutine of this component, so deactivating this object stops it.
+	/// </summary>
+	public void OnClick()
+	{
+		setMatch();
+		thisPanel.SetActive(false);
+	}
+	
+	/// <summary>
+	/// Only the first set flag in this order counts: plain 3, 5, 7, 9, then balanced 3, 5, 7, 9. A
+	/// balanced choice sets both its length flag and its balanced flag before the matching setup.
+	/// With no flag set, no game starts.
+	/// </summary>
+	public void setMatch()
+	{
+		bool	bool3							= true;
+		if (booleanMatch3 == bool3)
+		{
+			script.match3						= true;
+			script.Match3();
+			StartCoroutine(script.StartGame());
+		}
+		else if (booleanMatch5 == bool3)
+		{
+			script.match5						= true; 
+			script.Match5();
+			StartCoroutine(script.StartGame());
+		}
+		else if (booleanMatch7 == bool3)
+		{
+			script.match7						= true;
+			script.Match7();
+			StartCoroutine(script.StartGame());
+		}
+		else if (booleanMatch9 == bool3)
+		{
+			script.match9						= true;
+			script.Match9();
+			StartCoroutine(script.StartGame());
+		}
+		
+		else if (booleanMatchBalanced3 == bool3)
+		{
+			script.match3						= true;
+			script.match3Balanced				= true;
+			script.Match3();
+			StartCoroutine(script.StartGame());
+		}
+		else if (booleanMatchBalanced5 == bool3)
+		{
+			script.match5						= true;
+			script.match5Balanced				= true;
+			script.Match5();
+			StartCoroutine(script.StartGame());
+		}
+		else if (booleanMatchBalanced7 == bool3)
+		{
+			script.match7						= true;
+			script.match7Balanced				= true;
+			script.Match7();
+			StartCoroutine(script.StartGame());	
+		}
+		else if (booleanMatchBalanced9 == bool3)
+		{
+			script.match9						= true;
+			script.match9Balanced				= true;
+			script.Match9();
+			StartCoroutine(script.StartGame());
+		}
+	}
+	
+	/// <summary>
+	/// Clears both player locks and re-enables stand and end-turn, using the buttons found by name
+	/// in Start.
+	/// </summary>
+	public void UnlockPlayerActions()
+	{
+		script.lockplayerall					= false;
+		script.lockplayer						= false;
+		standButton.GetComponent<UIButton>().isEnabled = true;
+		endTurnButton.GetComponent<UIButton>().isEnabled = true;
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SpriteLayerSetter : MonoBehaviour
+{
+	public	string		sortingLayerName;
+	public	bool		staticPosition					= true;
+	public	Renderer	theRenderer;
+	public	int			spriteLayer						= -15;
+	
+	public void Start()
+	{
+		bool	trueValue							= true;
+		theRenderer								= (Renderer)GetComponent("Renderer");
+		// With staticPosition set, the default, this component removes itself. Only a non-static
+		// sprite keeps reapplying spriteLayer.
+		if (staticPosition == trueValue)
+			Destroy(this);
+	}
+
+	public void	Update()
+	{
+		theRenderer.sortingOrder				= spriteLayer;
+	}
+}

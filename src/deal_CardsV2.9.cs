@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public partial class deal_CardsV2 : MonoBehaviour
+{
+}

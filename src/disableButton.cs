@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class disableButton : MonoBehaviour {
+	// Use this for initialization
+	public virtual void  Start (){
+		UIButton tempGO = (UIButton)gameObject.GetComponent (typeof(UIButton));
+		tempGO.isEnabled = false;
+	}
+	// Update is called once per frame
+	public virtual void  Update (){}
+
+	public virtual void  Main (){}
+}

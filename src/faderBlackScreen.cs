@@ -1,0 +1,75 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class faderBlackScreen : MonoBehaviour
+{
+    public bool fadeIn;
+    public bool fadeOut;
+    public bool fastFadeOut;
+
+    /// <summary>
+    /// Starting with fadeIn true makes the overlay fade from its initial colour as soon as the
+    /// scene starts.
+    /// </summary>
+    public faderBlackScreen() => this.fadeIn = true;
+
+    public virtual void Start() => base.guiTexture.enabled = true;
+
+    public virtual void Update()
+    {
+        var wo = true;
+        float a;
+        Color b;
+        float g;
+        Color r;
+        float x;
+        Color y;
+        if (this.fadeIn == wo)
+        {
+            // Alpha drops by half a unit per second, so a fully opaque overlay clears in about two
+            // seconds.
+            a = base.guiTexture.color.a - Time.deltaTime / 2;
+            b = base.guiTexture.color;
+            b.a = a;
+            base.guiTexture.color = b;
+            if (!(base.guiTexture.color.a > (float)0))
+            {
+                this.fadeIn = false;
+                // Disabling the texture once alpha reaches zero stops an invisible overlay from
+                // covering the screen.
+                base.guiTexture.enabled = false;
+                g = 0;
+                r = base.guiTexture.color;
+                r.a = g;
+                base.guiTexture.color = r;
+            }
+        }
+        if (this.fastFadeOut == wo)
+        {
+            x = base.guiTexture.color.a + Time.deltaTime / 2;
+            y = base.guiTexture.color;
+            y.a = x;
+            base.guiTexture.color = y;
+            // Darkening stops at half alpha, about one second from clear, then hands back to
+            // fadeIn so the screen lightens again.
+            if (!(((float)base.guiTexture.color.a) < (float)0.5))
+            {
+                this.fadeOut = false;
+                this.fadeIn = true;
+                this.fastFadeOut = false;
+            }
+        }
+    }
+
+    public virtual void FastFadeOut()
+    {
+        this.fastFadeOut = true;
+        base.guiTexture.enabled = true;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

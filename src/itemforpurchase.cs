@@ -1,0 +1,61 @@
+using UnityEngine;
+
+// This allows to choose item you can purchase, be it armor, articles or additional weapons.
+[System.Serializable]
+public partial class itemforpurchase : MonoBehaviour {
+
+	/// <summary>
+	/// PlayerPrefs key for the owned count of this item.
+	/// </summary>
+	public string itemId;// Used to reference what item you have place in the inventory.
+	public int price;// Price of the item
+	public int quantity;// How many of the items will be given.
+	public bool singlePurchase = true;// True: Can only make 1 purchase. False: can make more than one purchases of the same item.
+	public GameObject priceText;
+
+	/// <summary>
+	/// Pressing e anywhere re-runs Start; this script shows no Start of its own.
+	/// </summary>
+	public virtual void Update (){
+		// Offer the option to view at start menu, as to please players to see all choices.
+		if (Input.GetKeyDown("e")){
+			Start();
+		}
+	}
+
+	/// <summary>
+	/// The purchase fires only on the frame e goes down while the collider named "Player" stays
+	/// inside the trigger and saved money covers the price.
+	/// </summary>
+	public virtual void OnTriggerStay (Collider other){
+		var weapon = true; // To make dependent on collision and activation through key/button to purchase
+		// singlePurchase To setup for an item to be bought once, even if activated more than once.
+		// The others checkpoints will not be accessible if activated.
+		// By removing singlePurchase, you can make it allow players to buy more than once, generally used on healing items, and ammo.
+		if (Input.GetKeyDown("e")  && other.name == "Player" && PlayerPrefs.GetFloat("money") >= price){
+			// Single purchases set the count to 1 rather than add, and then deactivate this object
+			// so it can't be bought again.
+			if (singlePurchase == weapon){
+				// Remove money and add item to the array.
+				PlayerPrefs.SetFloat(itemId, 1);
+				// Message to remove money
+				other.BroadcastMessage("itemPrice", price,  SendMessageOptions.DontRequireReceiver);
+				// Message to update inventory on whereever it needed.
+				other.BroadcastMessage("inventoryFix",  SendMessageOptions.DontRequireReceiver);
+				// Remove item once complete.
+				this.gameObject.SetActive(false);
+			}else{
+				// You can buy infinite, so it works pretty much the same way as above.
+				PlayerPrefs.SetFloat(itemId, PlayerPrefs.GetFloat(itemId) + quantity);
+				// The only thing that changes is that the player attributes for protection and self-healing do not change.
+				// This is important for unlimited purchases.
+				other.BroadcastMessage("itemPrice", price,  SendMessageOptions.DontRequireReceiver);
+				// The repeatable branch stays active and adds quantity each time; money removal
+				// depends on a receiver of "itemPrice" somewhere under the player.
+				other.BroadcastMessage("inventoryFix",  SendMessageOptions.DontRequireReceiver);
+			}
+		}
+	}
+
+	public virtual void Main (){}
+}

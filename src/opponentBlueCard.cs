@@ -1,0 +1,108 @@
+using UnityEngine;
+
+/// <summary>
+/// A card on the opponent's side; clicking it plays it into the next free table slot and adds its
+/// value to opponentsHand.
+/// </summary>
+[System.Serializable]
+public class opponentBlueCard : MonoBehaviour
+{
+    public GameObject gameManager;
+    public deal_CardsV2 script;
+    public GameObject thiscard;
+    public GameObject clone;
+    public virtual void Start()
+    {
+        // gameManager has to be assigned in the inspector before Start, because no lookup by name
+        // is done here.
+        script = (deal_CardsV2)gameManager.GetComponent(typeof(deal_CardsV2));
+    }
+
+    public virtual void OnClick()
+    {
+        OpponentCardPosition();
+    }
+
+    /// <summary>
+    /// The remaining count of OpponentCardOpen picks the table slot: 9 left goes to dPos1, 1 left
+    /// goes to dPos9, so each play fills the next slot along.
+    /// </summary>
+    public virtual GameObject OpponentCardPosition()
+    {
+        // At most one branch matches, since the count only changes after the chain.
+        if (script.OpponentCardOpen.Count == 9)
+        {
+            // The copy goes on the table while the original is renamed and keeps its card_Value,
+            // which supplies the score.
+            clone = (GameObject)Instantiate(thiscard, script.dPos1.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedOne";
+            int a = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + a;
+        }
+        if (script.OpponentCardOpen.Count == 8)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos2.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedTwo";
+            int b = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + b;
+        }
+        if (script.OpponentCardOpen.Count == 7)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos3.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedThree";
+            int g = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + g;
+        }
+        if (script.OpponentCardOpen.Count == 6)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos4.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedFour";
+            int r = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + r;
+        }
+        if (script.OpponentCardOpen.Count == 5)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos5.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedFive";
+            int x = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + x;
+        }
+        if (script.OpponentCardOpen.Count == 4)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos6.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedSix";
+            int y = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + y;
+        }
+        if (script.OpponentCardOpen.Count == 3)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos7.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedSeven";
+            int z = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + z;
+        }
+        if (script.OpponentCardOpen.Count == 2)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos8.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedEight";
+            int aS = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + aS;
+        }
+        if (script.OpponentCardOpen.Count == 1)
+        {
+            clone = (GameObject)Instantiate(thiscard, script.dPos9.transform.position, transform.rotation);
+            thiscard.name = "OpponentPlayedNine";
+            int by = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + by;
+        }
+        // Takes the entry at index 1 out, so the list needs at least two entries; with one left
+        // this throws and the card placed at dPos9 keeps the list unchanged.
+        script.OpponentCardOpen.RemoveRange(1, 1);
+        print("removed Opponent hand and card slot");
+        return thiscard;
+    }
+
+    public virtual void Main()
+    {
+    }
+}
