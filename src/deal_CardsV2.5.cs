@@ -707,9 +707,9 @@ if(playerAboutToWin == start && playerAboutToLose == false && playerLose3TimesRo
   print("resetting player face");
 }
 
-// The children list is emptied after ForEach, so the same entries are not passed to hs again on
+// The children list is emptied after ForEach, so the same entries are not passed to DestroyCard again on
 // the next reset.
-children.ForEach(hs);
+children.ForEach(DestroyCard);
 if (children.Count != 0) children.Clear();
 
 EnableAllButtons();

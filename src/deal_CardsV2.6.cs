@@ -275,35 +275,6 @@ public partial class deal_CardsV2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Looks the ninth cards up by name, so the names set when dealing ("playerNine",
-    /// "opponentNine") must stay in step with these lookups. A card left in the scene from an
-    /// earlier round would also be found here.
-    /// </summary>
-    public IEnumerator NineCards()
-    {
-        playerNine = GameObject.Find("playerNine");
-        opponentNine = GameObject.Find("opponentNine");
-
-        if (playerNine != null)
-        {
-            // Player input is locked as soon as the ninth slot is filled.
-            lockplayer = true;
-            print("Checking player card count for nine cards");
-            playerNineCards = true;
-            StartCoroutine(CheckScores());
-            yield return new WaitForSeconds(1);
-        }
-
-        if (opponentNine != null)
-        {
-            print("Checking opponent card count for nine cards");
-            opponentNineCards = true;
-            StartCoroutine(CheckScores());
-            yield return new WaitForSeconds(1);
-        }
-    }
-
-    /// <summary>
     /// Result order matters: going over 20 is checked first, player before opponent, so if both are
     /// over 20 the opponent wins. A nine-card fill then beats standing, and the player's nine-card
     /// win is checked before the opponent's.

@@ -14,7 +14,14 @@ public partial class itemforpurchase : MonoBehaviour {
 	public GameObject priceText;
 
 	/// <summary>
-	/// Pressing e anywhere re-runs Start; this script shows no Start of its own.
+	/// Shows this item's price on priceText, which needs a GUIText.
+	/// </summary>
+	public virtual void Start (){
+		priceText.guiText.text = price.ToString();
+	}
+
+	/// <summary>
+	/// Pressing e anywhere re-runs Start, showing the price again.
 	/// </summary>
 	public virtual void Update (){
 		// Offer the option to view at start menu, as to please players to see all choices.

@@ -104,145 +104,145 @@ public partial class opponentSideDeck : MonoBehaviour
 		// The order of checks decides priority: the first true flag wins, B before R before BR
 		// before the S cards. Setting several flags adds only the earliest one. Reordering these
 		// branches changes which card is added.
-		if(go5.GetComponent<card_Value>().B1 == yes)
+		if(go5.GetComponent<card_Value>().BlueCard1 == yes)
 		{
 			// Each call appends, so calling this again with the same flags adds a duplicate.
 			sideOpponentCardsBalanced.Add(value1plus);
 			print("added B1 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().B2 == yes)
+		else if(go5.GetComponent<card_Value>().BlueCard2 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value2plus);
 			print("added B2 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().B3 == yes)
+		else if(go5.GetComponent<card_Value>().BlueCard3 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value3plus);
 			print("added B3 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().B4 == yes)
+		else if(go5.GetComponent<card_Value>().BlueCard4 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value4plus);
 			print("added B4 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().B5 == yes)
+		else if(go5.GetComponent<card_Value>().BlueCard5 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value5plus);
 			print("added B5 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().B6 == yes)
+		else if(go5.GetComponent<card_Value>().BlueCard6 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value6plus);
 			print("added B6 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().B7 == yes)
+		else if(go5.GetComponent<card_Value>().BlueCard7 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value7plus);
 			print("added B7 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().R1 == yes)
+		else if(go5.GetComponent<card_Value>().RedCard1 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value1minus);
 			print("added R1 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().R2 == yes)
+		else if(go5.GetComponent<card_Value>().RedCard2 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value2minus);
 			print("added R2 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().R3 == yes)
+		else if(go5.GetComponent<card_Value>().RedCard3 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value3minus);
 			print("added R3 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().R4 == yes)
+		else if(go5.GetComponent<card_Value>().RedCard4 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value4minus);
 			print("added R4 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().R5 == yes)
+		else if(go5.GetComponent<card_Value>().RedCard5 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value5minus);
 			print("added R5 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().R6 == yes)
+		else if(go5.GetComponent<card_Value>().RedCard6 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value6minus);
 			print("added R6 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().R7 == yes)
+		else if(go5.GetComponent<card_Value>().RedCard7 == yes)
 		{
 			sideOpponentCardsBalanced.Add(value7minus);
 			print("added R7 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().BR1 == yes)
+		else if(go5.GetComponent<card_Value>().BlueRedCard1 == yes)
 		{
 			sideOpponentCardsBalanced.Add(plusMinus1);
 			print("added BR1 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().BR2 == yes)
+		else if(go5.GetComponent<card_Value>().BlueRedCard2 == yes)
 		{
 			sideOpponentCardsBalanced.Add(plusMinus2);
 			print("added BR2 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().BR3 == yes)
+		else if(go5.GetComponent<card_Value>().BlueRedCard3 == yes)
 		{
 			sideOpponentCardsBalanced.Add(plusMinus3);
 			print("added BR3 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().BR4 == yes)
+		else if(go5.GetComponent<card_Value>().BlueRedCard4 == yes)
 		{
 			sideOpponentCardsBalanced.Add(plusMinus4);
 			print("added BR4 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().BR5 == yes)
+		else if(go5.GetComponent<card_Value>().BlueRedCard5 == yes)
 		{
 			sideOpponentCardsBalanced.Add(plusMinus5);
 			print("added BR5 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().BR6 == yes)
+		else if(go5.GetComponent<card_Value>().BlueRedCard6 == yes)
 		{
 			sideOpponentCardsBalanced.Add(plusMinus6);
 			print("added BR6 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().BR7 == yes)
+		else if(go5.GetComponent<card_Value>().BlueRedCard7 == yes)
 		{
 			sideOpponentCardsBalanced.Add(plusMinus7);
 			print("added BR7 to opponent side deck");
 		}
 
-		else if(go5.GetComponent<card_Value>().SP15 == yes) sideOpponentCardsBalanced.Add(specialPlus15);
+		else if(go5.GetComponent<card_Value>().SpecialPlus15 == yes) sideOpponentCardsBalanced.Add(specialPlus15);
 
-		else if(go5.GetComponent<card_Value>().SP26 == yes) sideOpponentCardsBalanced.Add(specialPlus26);
+		else if(go5.GetComponent<card_Value>().SpecialPlus26 == yes) sideOpponentCardsBalanced.Add(specialPlus26);
 
-		else if(go5.GetComponent<card_Value>().SM15 == yes) sideOpponentCardsBalanced.Add(specialMinus15);
+		else if(go5.GetComponent<card_Value>().SpecialMinus15 == yes) sideOpponentCardsBalanced.Add(specialMinus15);
 
-		else if(go5.GetComponent<card_Value>().SM26 == yes) sideOpponentCardsBalanced.Add(specialMinus26);
+		else if(go5.GetComponent<card_Value>().SpecialMinus26 == yes) sideOpponentCardsBalanced.Add(specialMinus26);
 
-		else if(go5.GetComponent<card_Value>().SS == yes) sideOpponentCardsBalanced.Add(specialSubtract);
+		else if(go5.GetComponent<card_Value>().SpecialSingle == yes) sideOpponentCardsBalanced.Add(specialSubtract);
 
-		else if(go5.GetComponent<card_Value>().SD == yes) sideOpponentCardsBalanced.Add(specialDouble);
+		else if(go5.GetComponent<card_Value>().SpecialDouble == yes) sideOpponentCardsBalanced.Add(specialDouble);
 
-		else if(go5.GetComponent<card_Value>().ST == yes) sideOpponentCardsBalanced.Add(specialTie);
+		else if(go5.GetComponent<card_Value>().SpecialTriple == yes) sideOpponentCardsBalanced.Add(specialTie);
 	}
 }

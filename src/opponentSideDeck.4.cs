@@ -2,29 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-[System.Serializable]
-public class opponentSideDeck : MonoBehaviour {
+public partial class opponentSideDeck : MonoBehaviour {
 
-	public List<GameObject> sideOpponentDeck;
-	public List<GameObject> sideOpponentCards;
-	public GameObject dPos1, dPos2, dPos3, dPos4, go1, go2, go3, go4;
-	public int cardValue1, cardValue2, cardValue3, cardValue4, cardValue5, cardValue6, cardValue7, cardValue8;
-
-	public bool cardTie1, cardTie2, cardTie3, cardTie4, cardDouble1, cardDouble2, cardDouble3, cardDouble4;
-
-	public float waitTime = .5f;
-
-	public deal_CardsV2 script;
-
-    public GameObject thiscard;
-    public GameObject clone;
-    public bool go1value, go2value, go3value, go4value;
-
-    public bool xRayVision;
-    public GameObject backCard;
-
-    public int twoCards;
-    public int twoCardsRepeatValue;
 
     /// <summary>
     /// Decides whether the computer stands, then always hands the turn back through PlayerTurn. The
@@ -82,6 +61,63 @@ public class opponentSideDeck : MonoBehaviour {
     }
 
     /// <summary>
+    /// The opponent's think step, started by deal_CardsV2.OpponentTurn after its draw. After a pause it
+    /// plays at most one unplayed hand card: one that brings opponentsHand to exactly 20, or, when the
+    /// hand is over 20, one that brings it back to 20 or below. Either face of a card may fit; a double
+    /// adds the previous opponent card's value again. Then DoesOpponentStand decides the stand.
+    /// </summary>
+    public IEnumerator AIPlayCard(){
+
+        yield return new WaitForSeconds(waitTime);
+        GameObject[] hand = { go1, go2, go3, go4 };
+        bool[] played = { go1value, go2value, go3value, go4value };
+        int[] faces = { cardValue1, cardValue2, cardValue3, cardValue4, cardValue5, cardValue6, cardValue7, cardValue8 };
+        bool[] doubles = { cardDouble1, cardDouble2, cardDouble3, cardDouble4 };
+        bool[] ties = { cardTie1, cardTie2, cardTie3, cardTie4 };
+        string[] slots = { "opponentOne", "opponentTwo", "opponentThree", "opponentFour", "opponentFive", "opponentSix", "opponentSeven", "opponentEight", "opponentNine" };
+        int next = 9 - script.OpponentCardOpen.Count;
+        GameObject previous = next > 0 ? GameObject.Find(slots[next - 1]) : null;
+
+        for (int i = 0; i < 8; i++){
+            int n = i % 4;
+            if (played[n] == true || hand[n] == null || (doubles[n] == true && (i > 3 || previous == null))){
+                continue;
+            }
+            int value = doubles[n] == true ? previous.GetComponent<card_Value>().cardNumber : faces[i];
+            if (script.opponentsHand + value == 20 || (script.opponentsHand > 20 && script.opponentsHand + value <= 20)){
+                Transform[] spots = { script.dPos1, script.dPos2, script.dPos3, script.dPos4, script.dPos5, script.dPos6, script.dPos7, script.dPos8, script.dPos9 };
+                GameObject card = hand[n];
+                card.transform.position = spots[next].position;
+                card.name = slots[next];
+                script.children.Add(card);
+                for (int c = card.transform.childCount - 1; c >= 0; c--){
+                    if (card.transform.GetChild(c).name == backCard.name + "(Clone)"){
+                        Destroy(card.transform.GetChild(c).gameObject);
+                    }
+                }
+                script.opponentsHand += value;
+                if (n == 0) go1value = true;
+                if (n == 1) go2value = true;
+                if (n == 2) go3value = true;
+                if (n == 3) go4value = true;
+                if (ties[n] == true){
+                    script.opponentTieBreaker = true;
+                    print("opponent played tie breaker card");
+                }
+                print("Opponent played a side card worth " + value);
+                if (script.OpponentCardOpen.Count > 1){
+                    script.OpponentCardOpen.RemoveRange(1, 1);
+                }
+                else {
+                    StartCoroutine(script.NineCards());
+                }
+                break;
+            }
+        }
+        StartCoroutine(DoesOpponentStand());
+    }
+
+    /// <summary>
     /// Destroys only the slot cards whose played flag was captured as true. Run it before
     /// DealMoreOpponentSideCard, which overwrites go1-go4 and clears those flags, so the old
     /// objects can no longer be reached.
@@ -115,7 +151,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 9) {
 
-            clone = Instantiate(thiscard, script.dPos1.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos1.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentOne";
             script.children.Add(clone);
 
@@ -127,7 +163,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 8) {
 
-            clone = Instantiate(thiscard, script.dPos2.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos2.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentTwo";
             script.children.Add(clone);
 
@@ -137,7 +173,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 7) {
 
-            clone = Instantiate(thiscard, script.dPos3.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos3.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentThree";
             script.children.Add(clone);
 
@@ -147,7 +183,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 6) {
 
-            clone = Instantiate(thiscard, script.dPos4.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos4.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentFour";
             script.children.Add(clone);
 
@@ -157,7 +193,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 5) {
 
-            clone = Instantiate(thiscard, script.dPos5.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos5.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentFive";
             script.children.Add(clone);
 
@@ -167,7 +203,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 4) {
 
-            clone = Instantiate(thiscard, script.dPos6.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos6.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentSix";
             script.children.Add(clone);
 
@@ -177,7 +213,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 3) {
 
-            clone = Instantiate(thiscard, script.dPos7.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos7.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentSeven";
             script.children.Add(clone);
 
@@ -187,7 +223,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 2) {
 
-            clone = Instantiate(thiscard, script.dPos8.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos8.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentEight";
             script.children.Add(clone);
 
@@ -197,7 +233,7 @@ public class opponentSideDeck : MonoBehaviour {
 
         if (script.OpponentCardOpen.Count == 1) {
 
-            clone = Instantiate(thiscard, script.dPos9.transform.position, transform.rotation);
+            clone = Instantiate(thiscard, script.dPos9.transform.position, transform.rotation) as GameObject;
             clone.name = "opponentNine";
             script.children.Add(clone);
 

@@ -766,118 +766,118 @@ public virtual void CardDetection ()
 // prefab can be added again by a later card.
 var check = true;
 
-		if(go5.GetComponent<card_Value>().B1 == check)
+		if(go5.GetComponent<card_Value>().BlueCard1 == check)
 		sideCardsBalanced.Add(value1plus);
 		
-		if(go5.GetComponent<card_Value>().B2 == check)
+		if(go5.GetComponent<card_Value>().BlueCard2 == check)
 		sideCardsBalanced.Add(value2plus);
 		
-		if(go5.GetComponent<card_Value>().B3 == check)
+		if(go5.GetComponent<card_Value>().BlueCard3 == check)
 		sideCardsBalanced.Add(value3plus);
 		
-		if(go5.GetComponent<card_Value>().B4 == check)
+		if(go5.GetComponent<card_Value>().BlueCard4 == check)
 		sideCardsBalanced.Add(value4plus);
 		
-		if(go5.GetComponent<card_Value>().B5 == check)
+		if(go5.GetComponent<card_Value>().BlueCard5 == check)
 		sideCardsBalanced.Add(value5plus);
 		
-		if(go5.GetComponent<card_Value>().B6 == check)
+		if(go5.GetComponent<card_Value>().BlueCard6 == check)
 		sideCardsBalanced.Add(value6plus);
 		
-		if(go5.GetComponent<card_Value>().B7 == check)
+		if(go5.GetComponent<card_Value>().BlueCard7 == check)
 		sideCardsBalanced.Add(value7plus);
 		
 		
 		
 		
-		if(go5.GetComponent<card_Value>().R1 == check)
+		if(go5.GetComponent<card_Value>().RedCard1 == check)
 		sideCardsBalanced.Add(value1minus);
 		
-		if(go5.GetComponent<card_Value>().R2 == check)
+		if(go5.GetComponent<card_Value>().RedCard2 == check)
 		sideCardsBalanced.Add(value2minus);
 		
-		if(go5.GetComponent<card_Value>().R3 == check)
+		if(go5.GetComponent<card_Value>().RedCard3 == check)
 		sideCardsBalanced.Add(value3minus);
 		
-		if(go5.GetComponent<card_Value>().R4 == check)
+		if(go5.GetComponent<card_Value>().RedCard4 == check)
 		sideCardsBalanced.Add(value4minus);
 		
-		if(go5.GetComponent<card_Value>().R5 == check)
+		if(go5.GetComponent<card_Value>().RedCard5 == check)
 		sideCardsBalanced.Add(value5minus);
 		
-		if(go5.GetComponent<card_Value>().R6 == check)
+		if(go5.GetComponent<card_Value>().RedCard6 == check)
 		sideCardsBalanced.Add(value6minus);
 		
-		if(go5.GetComponent<card_Value>().R7 == check)
+		if(go5.GetComponent<card_Value>().RedCard7 == check)
 		sideCardsBalanced.Add(value7minus);
 		
 		
 		
 		
-		if(go5.GetComponent<card_Value>().BR1 == check)
+		if(go5.GetComponent<card_Value>().BlueRedCard1 == check)
 		sideCardsBalanced.Add(plusMinus1);
 		
-		if(go5.GetComponent<card_Value>().BR2 == check)
+		if(go5.GetComponent<card_Value>().BlueRedCard2 == check)
 		sideCardsBalanced.Add(plusMinus2);
 		
-		if(go5.GetComponent<card_Value>().BR3 == check)
+		if(go5.GetComponent<card_Value>().BlueRedCard3 == check)
 		sideCardsBalanced.Add(plusMinus3);
 		
-		if(go5.GetComponent<card_Value>().BR4 == check)
+		if(go5.GetComponent<card_Value>().BlueRedCard4 == check)
 		sideCardsBalanced.Add(plusMinus4);
 		
-		if(go5.GetComponent<card_Value>().BR5 == check)
+		if(go5.GetComponent<card_Value>().BlueRedCard5 == check)
 		sideCardsBalanced.Add(plusMinus5);
 		
-		if(go5.GetComponent<card_Value>().BR6 == check)
+		if(go5.GetComponent<card_Value>().BlueRedCard6 == check)
 		sideCardsBalanced.Add(plusMinus6);
 		
-		if(go5.GetComponent<card_Value>().BR7 == check)
+		if(go5.GetComponent<card_Value>().BlueRedCard7 == check)
 		sideCardsBalanced.Add(plusMinus7);
 		
 		
 		
 		
-		if(go5.GetComponent<card_Value>().SP15 == check)
+		if(go5.GetComponent<card_Value>().SpecialPlus15 == check)
 		sideCardsBalanced.Add(specialPlus15);
 		
-		if(go5.GetComponent<card_Value>().SP26 == check)
+		if(go5.GetComponent<card_Value>().SpecialPlus26 == check)
 		sideCardsBalanced.Add(specialPlus26);
 		
-		if(go5.GetComponent<card_Value>().SM15 == check)
+		if(go5.GetComponent<card_Value>().SpecialMinus15 == check)
 		sideCardsBalanced.Add(specialMinus15);
 		
-		if(go5.GetComponent<card_Value>().SM26 == check)
+		if(go5.GetComponent<card_Value>().SpecialMinus26 == check)
 		sideCardsBalanced.Add(specialMinus26);
 		
-		if(go5.GetComponent<card_Value>().SS == check)
+		if(go5.GetComponent<card_Value>().SpecialSingle == check)
 		sideCardsBalanced.Add(specialSubtract);
 		
-		if(go5.GetComponent<card_Value>().SD == check)
+		if(go5.GetComponent<card_Value>().SpecialDouble == check)
 		sideCardsBalanced.Add(specialDouble);
 		
-		if(go5.GetComponent<card_Value>().ST == check)
+		if(go5.GetComponent<card_Value>().SpecialTriple == check)
 		sideCardsBalanced.Add(specialTie);
 		
-		if(go5.GetComponent<card_Value>().SSPT1 == check)
+		if(go5.GetComponent<card_Value>().SpecialPointTier1 == check)
 		sideCardsBalanced.Add(specialTiePlusMinus1);
 		
-		if(go5.GetComponent<card_Value>().SSPT2 == check)
+		if(go5.GetComponent<card_Value>().SpecialPointTier2 == check)
 		sideCardsBalanced.Add(specialTiePlusMinus2);
 		
-		if(go5.GetComponent<card_Value>().SSPT3 == check)
+		if(go5.GetComponent<card_Value>().SpecialPointTier3 == check)
 		sideCardsBalanced.Add(specialTiePlusMinus3);
 		
-		if(go5.GetComponent<card_Value>().SSPT4 == check)
+		if(go5.GetComponent<card_Value>().SpecialPointTier4 == check)
 		sideCardsBalanced.Add(specialTiePlusMinus4);
 		
-		if(go5.GetComponent<card_Value>().SSPT5 == check)
+		if(go5.GetComponent<card_Value>().SpecialPointTier5 == check)
 		sideCardsBalanced.Add(specialTiePlusMinus5);
 		
-		if(go5.GetComponent<card_Value>().SSPT6 == check)
+		if(go5.GetComponent<card_Value>().SpecialPointTier6 == check)
 		sideCardsBalanced.Add(specialTiePlusMinus6);
 		
-		if(go5.GetComponent<card_Value>().SSPT7 == check)
+		if(go5.GetComponent<card_Value>().SpecialPointTier7 == check)
 		sideCardsBalanced.Add(specialTiePlusMinus7);
 
 }
