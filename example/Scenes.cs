@@ -9,9 +9,17 @@ public static partial class Scenes
 	public static void Register()
 	{
 		Engine.scenes.Clear();
-		Engine.scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>("Agreement", Agreement));
-		Engine.scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>("StartMenu", StartMenu));
+		Add("Agreement", Agreement);
+		Add("StartMenu", StartMenu);
+		Add("Board", Board);
+		Add("Overworld", Overworld);
+		Add("menu", Menu);
+		Add("playerhouse", PlayerHouse);
+		Add("Main (JS)", MainJS);
+		Add("Overworld2", Overworld2);
 	}
+
+	static void Add(string name, Action build) { Engine.scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build)); }
 
 	/// <summary>A scene object, under parent if one is given, with those components.</summary>
 	public static GameObject Obj(string name, GameObject parent = null, params Type[] components)
@@ -37,6 +45,10 @@ public static partial class Scenes
 	}
 
 	static void StartMenu()
+	{
+	}
+
+	static void Board()
 	{
 	}
 }
