@@ -43,12 +43,4 @@ public static partial class Scenes
 	{
 		Button("I agree", null, typeof(loaderSceneIagree));
 	}
-
-	static void StartMenu()
-	{
-	}
-
-	static void Board()
-	{
-	}
 }

@@ -90,6 +90,19 @@ namespace UnityEngine
 			if (!was) foreach (GameObject g in all.Skip(from).ToList()) if (g.live && g.activeInHierarchy) WakeObject(g);
 		}
 
+		// As Unity's serializer leaves them: a script's public strings, lists and arrays are never null.
+		internal static void Serialized(Component c)
+		{
+			if (c.GetType().Assembly == typeof(Engine).Assembly) return;
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (f.GetValue(c) != null || f.IsNotSerialized) continue;
+				if (f.FieldType == typeof(string)) f.SetValue(c, "");
+				else if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+				else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(f.FieldType));
+			}
+		}
+
 		/// <summary>Makes an object (and its children) a prefab: kept aside, never found, never run, only copied.</summary>
 		public static GameObject Prefab(GameObject g)
 		{
@@ -393,7 +406,8 @@ namespace UnityEngine
 				foreach (Object o in now) DestroyNow(o);
 			}
 			touching.RemoveAll(p => p[0].destroyed || p[1].destroyed);
-			if (pendingLevel >= 0) { int l = pendingLevel; pendingLevel = -1; Load(l); }
+			// The new level then runs its first frame before the player can act on it.
+			if (pendingLevel >= 0) { int l = pendingLevel; pendingLevel = -1; Load(l); Frame(); }
 		}
 
 		static void Each(string message)

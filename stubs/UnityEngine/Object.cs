@@ -90,13 +90,17 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			Component c = (Component)Activator.CreateInstance(type);
+			Engine.Serialized(c);
 			Attach(c);
 			if (live && activeInHierarchy && !Engine.building) Engine.Wake(c);
 			return c;
 		}
 
 		public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
-		public Component GetComponent(string type) { return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type); }
+		/// <summary>The first component of the type so named, or of a type derived from it.</summary>
+		public Component GetComponent(string type) { return components.FirstOrDefault(c => !c.destroyed && IsA(c.GetType(), type)); }
+
+		static bool IsA(Type t, string name) { return t != null && (t.Name == name || IsA(t.BaseType, name)); }
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
 
