@@ -82,7 +82,8 @@ public static class Host
 					Engine.Run(Number(w[1]));
 					return;
 				case "show":
-					if ((a = Named(rest)) != null) Show(a);
+					if ((a = Named(rest)) == null) return;
+					foreach (GameObject g in rest.Contains("/") ? new[] { a } : Engine.Objects().Where(o => o.name == rest && o.activeInHierarchy)) Show(g);
 					return;
 				default:
 					Console.WriteLine("unknown command " + w[0] + " (click, gui, key, axis, touch, part, wait, show)");
