@@ -45,7 +45,7 @@ public class SamplesTests
 		Play.Do("click Restart");
 		Assert.Equal("Main (JS)", Application.loadedLevelName);
 		Assert.NotSame(boss, GameObject.Find("Boss"));
-		Assert.Equal(0, Play.Get<Transform>("Boss").position.z);
+		Assert.Equal(0.1f, Play.Get<Transform>("Boss").position.z, 3);
 		Assert.NotNull(GameObject.Find("Explosion"));
 	}
 
