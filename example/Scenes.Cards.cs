@@ -129,6 +129,7 @@ public static partial class Scenes
 			placeDouble d = Add<placeDouble>(g);
 			d.subtractCard = kind == "specialSubtract";
 			d.MasterCard = g;
+			d.thiscard = Card("table" + kind, 0);
 			Set(d, place, true);
 		}
 		return Engine.Prefab(g);
@@ -239,6 +240,9 @@ public static partial class Scenes
 		GameObject playerDeck = Obj("gamePlayerSideDeck");
 		playerSideDeck hand = Add<playerSideDeck>(playerDeck);
 		hand.backCard = back;
+		// Wired as in the inspector, since a story match starts the side decks from deal_CardsV2.Awake, before their own Awake / Start.
+		ai.gameManager = hand.gameManager = manager;
+		ai.script = hand.script = game;
 		game.thePlayerSideDeck = playerDeck;
 		game.thePlayerSideDeckScript = hand;
 		for (int i = 1; i <= 4; i++)
@@ -263,6 +267,8 @@ public static partial class Scenes
 			List<GameObject> theirs = k[0].StartsWith("value") ? ai.sideOpponentDeckBlueRed : k[0].StartsWith("plusMinus") ? ai.sideOpponentDeckPlusMinus
 				: k[0].StartsWith("specialTie") ? ai.sideOpponentDeckTieBreaker : ai.sideOpponentDeckYellow;
 			theirs.Add(preview);
+			// The balanced decks start from the plain value cards; the previews add to them.
+			if (k[0].StartsWith("value")) hand.sideDeckBalanced.Add(mine);
 		}
 		foreach (string f in typeof(opponentSideDeck).GetFields().Where(f => f.FieldType == typeof(GameObject)).Select(f => f.Name)
 			.Where(f => f.StartsWith("value") || f.StartsWith("plusMinus") || f.StartsWith("minusPlus") || f.StartsWith("special") && !f.EndsWith("Effects")))
@@ -270,6 +276,7 @@ public static partial class Scenes
 			GameObject theirs = OpponentCard(f);
 			Set(ai, f, theirs);
 			ai.sideOpponentDeckArcadeAll.Add(theirs);
+			if (f.StartsWith("value")) ai.sideOpponentDeckBalanced.Add(theirs);
 		}
 	}
 }

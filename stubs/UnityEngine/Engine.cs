@@ -172,7 +172,7 @@ namespace UnityEngine
 
 		static void Fault(Exception ex, Component c)
 		{
-			string at = (ex.StackTrace ?? "").Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.Length > 0) ?? "";
+			string at = (ex.StackTrace ?? "").Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.Length > 0 && !l.StartsWith("at System.")) ?? "";
 			Error(ex.GetType().Name + ": " + ex.Message + " (" + c.GetType().Name + " on " + c.gameObject.name + ") " + at);
 		}
 
