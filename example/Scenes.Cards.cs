@@ -270,6 +270,26 @@ public static partial class Scenes
 			// The balanced decks start from the plain value cards; the previews add to them.
 			if (k[0].StartsWith("value")) hand.sideDeckBalanced.Add(mine);
 		}
+		// The table's test buttons and the first prototype dealer.
+		GameObject tests = Obj("testButtons");
+		Button("placePlayerCards", tests, typeof(placePlayerCards)).GetComponent<placePlayerCards>().gameManager = manager;
+		Button("placeOpponentCards", tests, typeof(placeOpponentCards)).GetComponent<placeOpponentCards>().gameManager = manager;
+		opponentBlueCard blue = Button("opponentBlueCard", tests, typeof(opponentBlueCard)).GetComponent<opponentBlueCard>();
+		blue.gameManager = manager;
+		blue.thiscard = Card("table3", 3);
+		playerHandScript summon = Button("playerHandScript", tests, typeof(playerHandScript)).GetComponent<playerHandScript>();
+		summon.pPos1 = hand.pPos1;
+		summon.theCard = hand.value1plus;
+		Button("enable_Buttons", tests, typeof(enable_Buttons));
+		Button("disableButton", tests, typeof(disableButton));
+		deal_Cards dealer = Button("deal_Cards", tests, typeof(deal_Cards)).GetComponent<deal_Cards>();
+		dealer.deck = game.deck;
+		foreach (string i in order)
+		{
+			Set(dealer, "pPos" + i, typeof(deal_CardsV2).GetField("pPos" + i).GetValue(game));
+			Set(dealer, "dPos" + i, typeof(deal_CardsV2).GetField("dPos" + i).GetValue(game));
+		}
+
 		foreach (string f in typeof(opponentSideDeck).GetFields().Where(f => f.FieldType == typeof(GameObject)).Select(f => f.Name)
 			.Where(f => f.StartsWith("value") || f.StartsWith("plusMinus") || f.StartsWith("minusPlus") || f.StartsWith("special") && !f.EndsWith("Effects")))
 		{

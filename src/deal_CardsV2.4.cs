@@ -549,9 +549,10 @@ public partial class deal_CardsV2 : MonoBehaviour
         }
         // This runs when the NPC won the last round: NPCWonLastRound is true and
         // playerWonLastRound is false. It adds one to the win streak and sets playerWonLastRound.
-        // playerWinInARow and playerLoseInARow are not reset here.
+        // The losing streak ends here.
         if (!playerWonLastRound)
         {
+            playerLoseInARow = 0;
             playerWinInARow++;
             playerUpset = false;
             playerWonLastRound = true;

@@ -382,9 +382,10 @@ if(NPCWonLastRound == false && playerWonLastRound == false){
 }
 
 // This is reached only when NPCWonLastRound was still false after the two checks above, which
-// means the player had won the previous round. The player's losing streak still goes up by one
-// here, but their win streak is not cleared in this path.
+// means the player had won the previous round. The player's losing streak goes up by one and
+// their win streak ends.
 if(NPCWonLastRound == false){
+  playerWinInARow = 0;
   playerLoseInARow++;
   NPCUpset = false;
   NPCWonLastRound = true;

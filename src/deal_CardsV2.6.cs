@@ -22,8 +22,6 @@ public partial class deal_CardsV2 : MonoBehaviour
 
         if (haveOpponent && !opponentTextActive)
         {
-            // Set before the text shows; read elsewhere in the class.
-            opponentLoseThree = true;
             StartCoroutine(TextFadeIn());
             print("fading in text");
             // The label text is set after the fade-in starts, but the first fade step sets alpha

@@ -595,7 +595,7 @@ public partial class deal_CardsV2 : MonoBehaviour
     
     public int standingOn15Value = 700;
     
-    public int roundDifferenceValue = 1000;
+    public int roundDifferenceValue = 250;
 
     public GameObject opponentSpriteScore;
     
@@ -890,9 +890,6 @@ public partial class deal_CardsV2 : MonoBehaviour
         // opponentTextActive stops a second line from starting while one is still showing.
         if (haveOpponent == true && opponentTextActive == false)
         {        
-            // This flag is set whenever the opening line plays.
-            opponentLoseThree = true;
-            
             StartCoroutine(TextFadeIn());
             print ("fading in text");
             opponentTextLabel.text = opponentOneLiner;
@@ -1179,6 +1176,6 @@ public partial class deal_CardsV2 : MonoBehaviour
             standingOn17Value = 500;
             standingOn16Value = 600;
             standingOn15Value = 700;
-            roundDifferenceValue = 1000;
+            roundDifferenceValue = 250;
     }
 }

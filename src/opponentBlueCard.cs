@@ -32,73 +32,88 @@ public class opponentBlueCard : MonoBehaviour
         // At most one branch matches, since the count only changes after the chain.
         if (script.OpponentCardOpen.Count == 9)
         {
-            // The copy goes on the table while the original is renamed and keeps its card_Value,
-            // which supplies the score.
+            // The copy goes on the table under the slot's name and supplies the score.
             clone = (GameObject)Instantiate(thiscard, script.dPos1.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedOne";
-            int a = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentOne";
+            script.children.Add(clone);
+            int a = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + a;
         }
         if (script.OpponentCardOpen.Count == 8)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos2.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedTwo";
-            int b = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentTwo";
+            script.children.Add(clone);
+            int b = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + b;
         }
         if (script.OpponentCardOpen.Count == 7)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos3.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedThree";
-            int g = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentThree";
+            script.children.Add(clone);
+            int g = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + g;
         }
         if (script.OpponentCardOpen.Count == 6)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos4.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedFour";
-            int r = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentFour";
+            script.children.Add(clone);
+            int r = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + r;
         }
         if (script.OpponentCardOpen.Count == 5)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos5.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedFive";
-            int x = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentFive";
+            script.children.Add(clone);
+            int x = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + x;
         }
         if (script.OpponentCardOpen.Count == 4)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos6.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedSix";
-            int y = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentSix";
+            script.children.Add(clone);
+            int y = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + y;
         }
         if (script.OpponentCardOpen.Count == 3)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos7.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedSeven";
-            int z = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentSeven";
+            script.children.Add(clone);
+            int z = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + z;
         }
         if (script.OpponentCardOpen.Count == 2)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos8.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedEight";
-            int aS = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentEight";
+            script.children.Add(clone);
+            int aS = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + aS;
         }
         if (script.OpponentCardOpen.Count == 1)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos9.transform.position, transform.rotation);
-            thiscard.name = "OpponentPlayedNine";
-            int by = ((card_Value)thiscard.GetComponent(typeof(card_Value))).cardNumber;
+            clone.name = "opponentNine";
+            script.children.Add(clone);
+            int by = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
             script.opponentsHand = script.opponentsHand + by;
         }
-        // Takes the entry at index 1 out, so the list needs at least two entries; with one left
-        // this throws and the card placed at dPos9 keeps the list unchanged.
-        script.OpponentCardOpen.RemoveRange(1, 1);
-        print("removed Opponent hand and card slot");
+        // Takes the entry at index 1 out while two or more are left; at the last slot the
+        // nine-card rule is checked instead, as the other card scripts do.
+        if (script.OpponentCardOpen.Count > 1)
+        {
+            script.OpponentCardOpen.RemoveRange(1, 1);
+            print("removed Opponent hand and card slot");
+        }
+        else
+        {
+            StartCoroutine(script.NineCards());
+        }
         return thiscard;
     }
 
