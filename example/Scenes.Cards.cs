@@ -38,6 +38,51 @@ public static partial class Scenes
 		close.startButtonScript = start.GetComponent<UIButton>();
 		Button("FreePlay", free, typeof(freePlayMode));
 		Button("Exit", window, typeof(exitGame));
+
+		// The arcade challenge panels, locked but for what saveData finds unlocked.
+		effect = Engine.Prefab(Obj("cardEffect"));
+		for (int n = 1; n <= 13; n++)
+		{
+			string nn = n.ToString("00");
+			GameObject root = Obj(nn, arcade), stars = Obj("Stars", root);
+			for (int k = 1; k <= 3; k++) Obj("Star" + k, Obj("StarSlot0" + k, stars));
+			Obj("TotalScore", Obj("TotalScoreSprite", root), typeof(UILabel));
+			Obj("Lock", root);
+			GameObject button = Button("Button", root, typeof(arcadeMode));
+			button.GetComponent<arcadeMode>().challenger = Challenger(n);
+			button.GetComponent<UIButton>().isEnabled = false;
+		}
+		Obj("LevelSelecter", null, typeof(levelScript)).tag = "LevelSelecter";
+		Obj("permanentObjects", null, typeof(saveData)).tag = "permanentObjects";
+	}
+
+	/// <summary>Arcade challenger N: an "Opponent" NPC kept into Board, with its match settings and the decks of both sides.</summary>
+	static GameObject Challenger(int n)
+	{
+		GameObject npc = Obj("challenger" + n.ToString("00"), null, typeof(Renderer), typeof(Animator), typeof(dialogManager), typeof(npcWalkRandomly));
+		npc.tag = "Opponent";
+		npc.GetComponent<npcWalkRandomly>().challenger = true;
+		dialogManager talk = npc.GetComponent<dialogManager>();
+		talk.thisOpponentName = "Challenger " + n;
+		talk.oneLiner = "Challenger " + n + " sits down at the table.";
+		talk.scoreScreenWinLine = "Challenger " + n + " takes the match.";
+		talk.scoreScreenLoseLine = "Challenger " + n + " tips its hat.";
+		talk.loseThreeInARowLine = "Three in a row? Luck.";
+		talk.winThreeInARowLine = "Three in a row for me.";
+		NPCdeck deck = Obj("NPCimportData", npc, typeof(NPCdeck)).GetComponent<NPCdeck>();
+		playerDeck mine = Obj("PlayerImportDataChallenger", npc, typeof(playerDeck)).GetComponent<playerDeck>();
+		foreach (string[] k in SideKinds())
+		{
+			if (k[0].StartsWith("specialTiePlusMinus")) continue;
+			if (n % 2 == 1 || k[0].StartsWith("value")) deck.sideOpponentDeckz.Add(OpponentCard(k[0]));
+			mine.playerDeckz.Add(HandCard(k[0], k[1]));
+		}
+		// Four challengers to each match length, 3 to 9; the last ones see the player's hand.
+		Set(deck, "NPCmatch" + (3 + 2 * Math.Min(3, (n - 1) / 4)), true);
+		deck.NPCchallengerMode = true;
+		deck.NPCchallengerNumber = n;
+		deck.NPCchallengerXRAY = n >= 12;
+		return Engine.Prefab(npc);
 	}
 
 	// ---- card prefabs ----

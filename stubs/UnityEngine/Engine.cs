@@ -382,12 +382,7 @@ namespace UnityEngine
 		{
 			frame++;
 			time += step;
-			foreach (GameObject g in Live())
-				foreach (Component c in g.components.ToList())
-				{
-					MonoBehaviour m = c as MonoBehaviour;
-					if (m != null && m.awoken && !m.started && m.enabled && !m.destroyed && g.activeInHierarchy) { m.started = true; Call(m, "Start"); }
-				}
+			StartPending();
 			Each("Update");
 			RunCoroutines();
 			foreach (GameObject g in Live()) if (g.activeInHierarchy && g.rigidbody != null) g.rigidbody.Move(step);
@@ -407,7 +402,19 @@ namespace UnityEngine
 			}
 			touching.RemoveAll(p => p[0].destroyed || p[1].destroyed);
 			// The new level then runs its first frame before the player can act on it.
-			if (pendingLevel >= 0) { int l = pendingLevel; pendingLevel = -1; Load(l); Frame(); }
+			// Objects made this frame have had their Start before the level changes.
+			if (pendingLevel >= 0) { StartPending(); int l = pendingLevel; pendingLevel = -1; Load(l); Frame(); }
+		}
+
+		// Start, once, for every enabled script on an active object that has not had it.
+		static void StartPending()
+		{
+			foreach (GameObject g in Live())
+				foreach (Component c in g.components.ToList())
+				{
+					MonoBehaviour m = c as MonoBehaviour;
+					if (m != null && m.awoken && !m.started && m.enabled && !m.destroyed && g.activeInHierarchy) { m.started = true; Call(m, "Start"); }
+				}
 		}
 
 		static void Each(string message)
