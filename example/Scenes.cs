@@ -17,6 +17,7 @@ public static partial class Scenes
 		Add("playerhouse", PlayerHouse);
 		Add("Main (JS)", MainJS);
 		Add("Overworld2", Overworld2);
+		Add("town", Town);
 	}
 
 	static void Add(string name, Action build) { Engine.scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build)); }

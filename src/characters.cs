@@ -11,7 +11,7 @@ public class Arrow : MonoBehaviour
 	public Texture arrow3;
 
 	//variables
-	public float weaponDamage = 1;
+	public int weaponDamage = 1;
 	private float lifeCounter = 0;
 	private float counter = 0;
 	private bool hit = false;

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class magic : MonoBehaviour {
 	// Simple and on weapons for this level.
-	public float weaponDamage;
+	public int weaponDamage;
 	private float lifeCounter;
 
 	public magic (){

@@ -221,7 +221,7 @@ public class npcbehavior : MonoBehaviour {
 	/// <summary>
 	/// Reached through SendMessage with 1 or 0. Any other value leaves the state unchanged.
 	/// </summary>
-	public virtual void talking(float state) {											//function to allow the player's interactions to check if the NPC is talking or not
+	public virtual void talking(int state) {											//function to allow the player's interactions to check if the NPC is talking or not
 		if (state == 1) {						//if the state given is one
 			isTalking = true;			//the npc should be talking
 		}
@@ -238,13 +238,13 @@ public class npcbehavior : MonoBehaviour {
 		float xr = target.transform.position.x - transform.position.x;		//determines the position right or left from the player based on x axis
 		float zr = target.transform.position.z - transform.position.z;		//determines the position up or down from player based on the z axis
 		
-		if (xr < -0.5 && xr < zr)							//if the distance between the player right side and this object right side is 0.5 less than it and less than the z direction
+		if (xr < -0.5 && xr * xr > zr * zr)				//if the player is more than 0.5 to the left and further off on x than on z
 			direction = 2;									//set the direction to the left of the player
-		if (xr > 0.5 && xr > zr)							//if the distance between the player left side and this object right side is more it and more than the z direction
+		if (xr > 0.5 && xr * xr > zr * zr)				//if the player is more than 0.5 to the right and further off on x than on z
 			direction = 1;									//set the direction to the right of the player
-		if (zr < -0.5 && zr < xr)							//if the distance between the player up side abd this object down side is 0.5 less than it and less than the x direction
+		if (zr < -0.5 && zr * zr > xr * xr)				//if the player is more than 0.5 below and further off on z than on x
 			direction = 4;									//set the direction to the down of the player
-		if (zr > 0.5 && zr > xr)							//if the distance between the player down side abd this object up side is 0.5 more than it and more than the x direction
+		if (zr > 0.5 && zr * zr > xr * xr)				//if the player is more than 0.5 above and further off on z than on x
 			direction = 3; //set to up
 	}
 }

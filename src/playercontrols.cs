@@ -126,7 +126,7 @@ public class playercontrols : MonoBehaviour {
 	/// <summary>
 	/// Reached through SendMessage with 1 or 0. Any other value leaves the state unchanged.
 	/// </summary>
-	public virtual void talking (float state) {							//talking method forceing the player to stop and no longer press E on the npcs
+	public virtual void talking (int state) {							//talking method forceing the player to stop and no longer press E on the npcs
 		if (state == 1)													//state is passed in to stop or perform method
 			isTalking = true;
 		

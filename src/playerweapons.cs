@@ -24,6 +24,7 @@ public class playerweapons : MonoBehaviour {
 	
 	public void OnEnable ()
 	{
+		curWeapon = sword;
 		// A slot of 0 means none chosen yet, so the sword slot becomes the default.
 		if(PlayerPrefs.GetFloat("slotSet") == 0)
 		{

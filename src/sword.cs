@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class sword : MonoBehaviour {
 	
-	public float weaponDamage = 1;
+	public int weaponDamage = 1;
 
 	// Update is called once per frame
 	public void Update () {	

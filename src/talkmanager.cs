@@ -112,6 +112,9 @@ public class talkmanager : MonoBehaviour
 		 audio.PlayOneShot(talkSound);
          yield return new WaitForSeconds (letterPause);
       }
+      if (line2 != null) yield return StartCoroutine(this.TypeLineTwo());
+      if (line3 != null) yield return StartCoroutine(this.TypeLineThree());
+      if (line4 != null) yield return StartCoroutine(this.TypeLineFour());
     }
 
     public virtual IEnumerator TypeLineTwo()
