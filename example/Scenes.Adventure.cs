@@ -229,12 +229,13 @@ public static partial class Scenes
 		ShopItem("shoppotion", "potion", 5, false, new Vector3(-2, 0.5f, 10));
 
 		GameObject npc = Obj("townsperson", null, typeof(Rigidbody), typeof(Renderer));
-		npc.transform.position = new Vector3(4, 0.5f, -4);
+		npc.transform.position = new Vector3(-6, 0.5f, 5);
 		Col(npc, false);
 		npcbehavior nb = With<npcbehavior>(npc);
 		foreach (string f in new[] { "idleLeft", "idleRight", "idleUp", "idleDown", "left1", "left2", "right1", "right2", "up1", "up2", "down1", "down2" })
 			typeof(npcbehavior).GetField(f).SetValue(nb, Tex("townsperson " + f));
-		GameObject talkzone = Obj("talkzone", npc);
+		// The talk zone has its own body: npctalk stops the townsperson only when it finds one.
+		GameObject talkzone = Obj("talkzone", npc, typeof(Rigidbody));
 		talkzone.transform.localPosition = Vector3.zero;
 		talkzone.tag = "npc";
 		Col(talkzone, true);

@@ -99,21 +99,21 @@ public class AdventureTests
 		Host.Start("menu");
 		Play.Do("gui 500 380");
 		ToTown();
-		Play.Do("key space", "touch sword bat");
-		Assert.Equal(1, Play.Get<bat>("bat").health);
-		Play.Do("wait 0.3", "key e", "key d", "key e", "key space", "wait 0.2");
-		Play.Do("touch arrow(Clone) bat", "wait 0.1");
-		Assert.Null(GameObject.Find("bat"));
-		Play.Do("key e", "key d", "key e", "key space");
-		Assert.NotEqual(Vector3.zero, Play.Get<Rigidbody>("magic(Clone)").velocity);
-		Play.Do("touch magic(Clone) blob");
-		Assert.Equal(1, Play.Get<blob>("blob").health);
-		Play.Do("wait 0.3", "touch Player stonemonster", "part Player stonemonster");
+		Play.Do("touch Player stonemonster", "part Player stonemonster");
 		Assert.Equal(5, Health());
-		Play.Do("key e", "key d", "key e", "key space", "wait 0.3");
+		Play.Do("key e", "key d", "key d", "key d", "key e", "key space", "wait 0.3");
 		Assert.Equal(6, Health());
 		Assert.Equal(0, PlayerPrefs.GetFloat("potion"));
 		Assert.Null(Play.Get<GUITexture>("itemselected").texture);
+		Play.Do("key e", "key a", "key a", "key e", "key space", "wait 0.2");
+		Play.Do("touch arrow(Clone) bat");
+		Assert.Equal(1, Play.Get<bat>("bat").health);
+		Play.Do("wait 0.1", "key e", "key d", "key e", "key space");
+		Assert.NotEqual(Vector3.zero, Play.Get<Rigidbody>("magic(Clone)").velocity);
+		Play.Do("touch magic(Clone) blob");
+		Assert.Equal(1, Play.Get<blob>("blob").health);
+		Play.Do("wait 0.3", "key e", "key a", "key a", "key e", "key space", "touch sword bat", "wait 0.1");
+		Assert.Null(GameObject.Find("bat"));
 		Assert.Empty(Engine.errors);
 	}
 
@@ -235,8 +235,10 @@ public class AdventureTests
 		Begin();
 		ToTown();
 		Transform npc = Play.Get<Transform>("townsperson");
-		Assert.NotEqual(new Vector3(4, 0.5f, -4), npc.position);
-		Play.Do("touch Player talkzone", "key e");
+		Assert.NotEqual(new Vector3(-6, 0.5f, 5), npc.position);
+		Play.Do("touch Player talkzone", "key e", "wait 0.1");
+		Assert.True(Play.Get<Transform>("Player").position.x - npc.position.x > 4);
+		Assert.Equal("townsperson idleRight", Shown("townsperson").name);
 		Assert.True(Play.Get<GUITexture>("talkbg").enabled);
 		Assert.Null(GameObject.Find("GUI/inventory"));
 		Vector3 at = npc.position;
