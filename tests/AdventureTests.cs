@@ -112,8 +112,6 @@ public class AdventureTests
 		Assert.NotEqual(Vector3.zero, Play.Get<Rigidbody>("magic(Clone)").velocity);
 		Play.Do("touch magic(Clone) blob");
 		Assert.Equal(1, Play.Get<blob>("blob").health);
-		Play.Do("wait 0.3", "key e", "key a", "key a", "key e", "key space", "touch sword bat", "wait 0.1");
-		Assert.Null(GameObject.Find("bat"));
 		Assert.Empty(Engine.errors);
 	}
 
@@ -149,25 +147,37 @@ public class AdventureTests
 		Assert.Empty(Engine.errors);
 	}
 
+	// One sword swing that lands on the target.
+	static void Strike(string target) { Play.Do("key space", "touch sword " + target, "part sword " + target, "wait 0.3"); }
+
 	[Fact]
-	public void A8_EnemiesWakeChaseFlashAndDropLoot()
+	public void A8_EnemiesWakeChaseHopFlashAndDropLoot()
 	{
 		Begin();
 		ToTown();
 		Assert.True(Play.Get<Rigidbody>("bat").velocity.x > 0);
-		Play.Do("touch Player stonemonster", "wait 0.6");
-		Assert.True(Play.Get<Rigidbody>("stonemonster").velocity.x < 0);
-		Play.Do("part Player stonemonster", "key space", "touch sword blob");
-		blob b = Play.Get<blob>("blob");
-		Assert.Equal(1, b.health);
-		Assert.Equal(0.5f, b.renderer.material.color.r);
-		Assert.Equal(12, b.rigidbody.velocity.x);
-		Play.Do("wait 0.3", "key space", "touch sword blob");
+		Assert.NotEqual(new Vector3(12, 0.5f, -6), Play.Get<Transform>("blob").position);
+		Play.Do("touch Player stonemonster", "wait 0.6", "part Player stonemonster");
+		stonemonster stone = Play.Get<stonemonster>("stonemonster");
+		Assert.True(stone.rigidbody.velocity.x < 0);
+		Play.Do("key space", "touch sword stonemonster");
+		Assert.Equal(3, stone.health);
+		Assert.Equal(0.5f, stone.renderer.material.color.g);
+		Assert.True(stone.rigidbody.velocity.x > 11);
+		Play.Do("part sword stonemonster", "wait 0.3");
+		Strike("stonemonster"); Strike("stonemonster"); Strike("stonemonster");
+		Assert.Null(GameObject.Find("stonemonster"));
+		Strike("blob"); Strike("blob");
 		Assert.Null(GameObject.Find("blob"));
+		Assert.Equal(2, Engine.Objects().Count(g => g.name == "gem(Clone)" || g.name == "heart(Clone)"));
+		Strike("bat");
+		Play.Do("key space", "touch sword bat", "wait 0.1");
 		Assert.NotNull(GameObject.Find("explosion(Clone)"));
-		Assert.True(GameObject.Find("gem(Clone)") != null || GameObject.Find("heart(Clone)") != null);
 		Play.Do("wait 0.3");
 		Assert.Null(GameObject.Find("explosion(Clone)"));
+		foreach (GameObject loot in Engine.Objects().Where(g => g.name.EndsWith("(Clone)")).ToList())
+			Play.Do("touch Player " + loot.name);
+		Assert.Empty(Engine.Objects().Where(g => g.name.EndsWith("(Clone)")));
 		Assert.Empty(Engine.errors);
 	}
 
@@ -316,6 +326,22 @@ public class AdventureTests
 		Assert.Equal("blacksmith1", Shown("blacksmith").name);
 		Play.Do("wait 0.5");
 		Assert.Equal("blacksmith2", Shown("blacksmith").name);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void Rules_BumpedTownspersonStopsAndSleepingStoneIgnoresHits()
+	{
+		Begin();
+		ToTown();
+		Play.Do("touch Player townsperson", "wait 0.1");
+		Assert.Equal(Vector3.zero, Play.Get<Rigidbody>("townsperson").velocity);
+		Assert.Equal(100, Play.Get<Rigidbody>("townsperson").drag);
+		Play.Do("key space", "touch sword stonemonster", "wait 0.1");
+		Assert.Equal(4, Play.Get<stonemonster>("stonemonster").health);
+		Assert.True(Play.Get<Rigidbody>("stonemonster").isKinematic);
+		Play.Do("wait 0.5");
+		Assert.False(Play.Get<Rigidbody>("stonemonster").isKinematic);
 		Assert.Empty(Engine.errors);
 	}
 }
