@@ -19,7 +19,7 @@ public static partial class Scenes
 	static T Gui<T>(string name, GameObject parent, float x, float y) where T : GUIElement, new()
 	{
 		GameObject g = Obj(name, parent);
-		g.transform.localPosition = new Vector3(x, y, 1);
+		g.transform.position = new Vector3(x, y, 1);
 		T e = g.AddComponent<T>();
 		e.pixelInset = new Rect(-30, -30, 60, 60);
 		return e;
@@ -81,7 +81,9 @@ public static partial class Scenes
 		GUITexture heart3 = Gui<GUITexture>("heart3", hearts, 0.15f, 0.95f);
 		GameObject moneygui = Gui<GUITexture>("moneygui", gui, 0.05f, 0.88f).gameObject;
 		Gui<GUIText>("moneytext", moneygui, 0.1f, 0.88f);
-		Gui<GUIText>("youdiedtext", gui, 0.5f, 0.5f).enabled = false;
+		GUIText died = Gui<GUIText>("youdiedtext", gui, 0.5f, 0.5f);
+		died.text = "you died";
+		died.enabled = false;
 
 		GameObject player = Obj("Player", root, typeof(Rigidbody), typeof(Renderer));
 		player.tag = "Player";
