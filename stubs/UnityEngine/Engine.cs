@@ -402,7 +402,7 @@ namespace UnityEngine
 				foreach (Component c in g.components.ToList())
 				{
 					MonoBehaviour m = c as MonoBehaviour;
-					// A script already passed to Destroy gets no more messages, though it goes only at the frame's end.
+					// A script already passed to Destroy gets no more Update, LateUpdate or OnGUI, though it goes only at the frame's end.
 					if (m != null && m.started && m.enabled && !m.destroyed && g.activeInHierarchy && !doomed.Contains(m))
 					{
 						if (message == "OnGUI") GUILayout.y = 0;
