@@ -12,8 +12,9 @@ public class SpriteLayerSetter : MonoBehaviour
 	{
 		bool	trueValue							= true;
 		theRenderer								= (Renderer)GetComponent("Renderer");
-		// With staticPosition set, the default, this component removes itself. Only a non-static
-		// sprite keeps reapplying spriteLayer.
+		theRenderer.sortingOrder				= spriteLayer;
+		// With staticPosition set, the default, the layer is set once and this component removes
+		// itself. Only a non-static sprite keeps reapplying spriteLayer.
 		if (staticPosition == trueValue)
 			Destroy(this);
 	}

@@ -416,16 +416,15 @@ public class npcWalkRandomly : MonoBehaviour {
 					walking = false;
 				}
 				randomTime = UnityEngine.Random.Range(0.3f, 3.5f);
-				// The int Range excludes the upper bound, so only directions 1 to 7 are chosen and
-				// 8 never comes up.
-				direction = UnityEngine.Random.Range(1, 8);
+				// The int Range excludes the upper bound, so 9 gives directions 1 to 8.
+				direction = UnityEngine.Random.Range(1, 9);
 				
 			}
 			
 			if(canMove == false && !(randomTime >= 0)){
 				walking = false;
 				randomTime = UnityEngine.Random.Range(0.3f, 3.5f);
-				direction = UnityEngine.Random.Range(1, 8);
+				direction = UnityEngine.Random.Range(1, 9);
 			}
 			
 			// While talking, the NPC faces direction 1 and stands still, overriding any walking

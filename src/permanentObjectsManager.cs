@@ -98,7 +98,7 @@ public class permanentObjectsManager : MonoBehaviour {
 	public void BattleOn () {
 		
 		loadBattle = true;
-		loadBattle = true;
+		loadObject = true;
 		UpdatePosition();
 		print("Player is ready to load");
 		
@@ -107,7 +107,7 @@ public class permanentObjectsManager : MonoBehaviour {
 	public void BattleOff () {
 		
 		loadBattle = false;
-		loadBattle = false;
+		loadObject = false;
 		print("Player is no longer loaded");
 		
 	}

@@ -14,6 +14,8 @@ public static class Play
 	{
 		Engine.dataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 		UnityEngine.Random.seed = seed;
+		DialogUI.ended = true;
+		DialogUI.tokens.Clear();
 		Assert.True(Host.Start(scene));
 	}
 
