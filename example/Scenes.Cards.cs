@@ -160,6 +160,7 @@ public static partial class Scenes
 	static void Board()
 	{
 		effect = Engine.Prefab(Obj("cardEffect"));
+		Level(2);
 		GameObject back = Engine.Prefab(Obj("backCard", null, typeof(Renderer)));
 
 		GameObject manager = Obj("gameManager");
@@ -238,6 +239,8 @@ public static partial class Scenes
 		ai.backCard = back;
 		GameObject playerDeck = Obj("gamePlayerSideDeck");
 		playerSideDeck hand = Add<playerSideDeck>(playerDeck);
+		// Wired: a story match deals from deal_CardsV2.Awake, before this deck's Start finds the manager.
+		hand.script = game;
 		hand.backCard = back;
 		game.thePlayerSideDeck = playerDeck;
 		game.thePlayerSideDeckScript = hand;

@@ -37,7 +37,8 @@ public static partial class Scenes
 		cd.dialogToTriggerWin0 = Dialog(challenger, "ChallengerAfterWin", new[] { "Challenger: You beat me fair and square." });
 		cd.dialogToTriggerLose0 = Dialog(challenger, "ChallengerAfterLoss", new[] { "Challenger: Come back when you've practised." });
 		NPCdeck deck = Obj("NPCimportData", challenger, typeof(NPCdeck)).GetComponent<NPCdeck>();
-		deck.sideOpponentDeckz = new List<GameObject>();
+		effect = Engine.Prefab(Obj("cardEffect"));
+		foreach (string kind in new[] { "value2plus", "value3minus", "plusMinus1", "value4plus", "value1minus", "plusMinus2" }) deck.sideOpponentDeckz.Add(OpponentCard(kind));
 		deck.NPCmatch3 = true;
 
 		// A villager far off, wandering in all eight directions, with one line to say.

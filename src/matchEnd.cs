@@ -53,6 +53,9 @@ public class matchEnd : MonoBehaviour {
 				managerOpponentJustWonMatch = true;
 				managerOpponentWonMatch = true;
 			}
+			// The result goes on to the opponent's dialogManager for its after-match line.
+			managerOpponentDialogController.justWonMatch = managerOpponentJustWonMatch;
+			managerOpponentDialogController.justLostMatch = script.opponentWinGame;
 		}
 		if(script.player != null){
 			managerPlayer = script.player;

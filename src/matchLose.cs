@@ -52,6 +52,9 @@ public class matchLose : MonoBehaviour {
 				managerOpponentJustWonMatch = true;
 				managerOpponentWonMatch = true;
 			}
+			// The result goes on to the opponent's dialogManager for its after-match line.
+			managerOpponentDialogController.justWonMatch = managerOpponentJustWonMatch;
+			managerOpponentDialogController.justLostMatch = script.opponentWinGame;
 		}
 
 		if(GameObject.Find ("NPCimportData") != null){

@@ -127,6 +127,10 @@ public class npcWalkRandomly : MonoBehaviour {
 				thisNPC.name = thisNPCname;
 				
 				BattleOff();
+				// The kept NPC's dialogManager started before the match, so its after-match line
+				// is played from here.
+				dialogManagerScript = (dialogManager)GetComponent("dialogManager");
+				dialogManagerScript.Start();
 
 				theRenderer.enabled = true;
 				shadowNPCtheRenderer.enabled = true;

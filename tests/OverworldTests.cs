@@ -183,4 +183,48 @@ public class OverworldTests
 		Assert.False(PlayerPrefs.HasKey("SAVE SLOT 2_tokens"));
 		Assert.Empty(Engine.errors);
 	}
+
+	/// <summary>Plays the match as a cautious player would: draw on below 17, then stand; okay after each round.</summary>
+	static deal_CardsV2 PlayMatch()
+	{
+		deal_CardsV2 game = Play.Get<deal_CardsV2>("gameManager");
+		for (int step = 0; step < 300 && !game.scoreScreen.activeInHierarchy; step++)
+		{
+			if (game.okayPanel.activeInHierarchy) Play.Do("click okay_Button", "wait 1");
+			else if (!game.standButtonScript.isEnabled) Play.Do("wait 0.5");
+			else Play.Do(game.playersHand >= 17 ? "click stand_Button" : "click end_Turn_Button", "wait 2");
+		}
+		Assert.True(game.scoreScreen.activeInHierarchy);
+		return game;
+	}
+
+	[Fact]
+	public void StoryMatchAgainstAnNpcReturnsToTheOverworldWithItsAfterMatchLine()
+	{
+		Play.Start("Overworld", 19);
+		Play.Do("axis Horizontal 1", "wait 0.3", "axis Horizontal 0", "key e", "wait 1.1", "key e", "wait 1.1");
+		Assert.Equal("Board", Application.loadedLevelName);
+		deal_CardsV2 game = Play.Get<deal_CardsV2>("gameManager");
+		Assert.Equal("Challenger", game.opponentName);
+		Assert.True(game.match3);
+		Assert.Equal(3, game.playerLastOverWorldArea);
+		Assert.False(Player.GetComponent<playerController>().canWalk);
+		Assert.Equal(55, Player.transform.position.x, 3);
+		Assert.False(GameObject.FindWithTag("Opponent").GetComponent<Renderer>().enabled);
+		Play.Do("wait 1");
+		Assert.Contains(Play.Get<opponentSideDeck>("gameOpponentSideDeck").go1.name, new[] { "opponentHand1" });
+		Assert.StartsWith("opponent_", Play.Get<opponentSideDeck>("gameOpponentSideDeck").sideOpponentDeck[0].name);
+
+		game = PlayMatch();
+		bool won = game.playerWinGame;
+		Play.Do(won ? "click matchEnd" : "click matchLose", "wait 0.1");
+		Assert.Equal("Overworld", Application.loadedLevelName);
+		Assert.True(Play.Printed(won ? "Dialog plays: ChallengerAfterWin" : "Dialog plays: ChallengerAfterLoss"));
+		Assert.Single(Engine.Objects(), g => g.name == "Challenger");
+		Assert.Equal(new Vector3(1.5f, 0, 0), Play.Get<npcWalkRandomly>("Challenger").transform.position);
+		Assert.Equal(new Vector3(1.5f, 0, 0), Player.transform.position);
+		Assert.True(Player.GetComponent<playerController>().canWalk);
+		Assert.True(won, "seed 19 no longer wins the match; the lost path was taken instead");
+		Assert.Empty(Engine.errors);
+	}
 }
