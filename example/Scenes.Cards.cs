@@ -38,6 +38,51 @@ public static partial class Scenes
 		close.startButtonScript = start.GetComponent<UIButton>();
 		Button("FreePlay", free, typeof(freePlayMode));
 		Button("Exit", window, typeof(exitGame));
+
+		// The arcade challenge panels, locked but for what saveData finds unlocked.
+		effect = Engine.Prefab(Obj("cardEffect"));
+		for (int n = 1; n <= 13; n++)
+		{
+			string nn = n.ToString("00");
+			GameObject root = Obj(nn, arcade), stars = Obj("Stars", root);
+			for (int k = 1; k <= 3; k++) Obj("Star" + k, Obj("StarSlot0" + k, stars));
+			Obj("TotalScore", Obj("TotalScoreSprite", root), typeof(UILabel));
+			Obj("Lock", root);
+			GameObject button = Button("Button", root, typeof(arcadeMode));
+			button.GetComponent<arcadeMode>().challenger = Challenger(n);
+			button.GetComponent<UIButton>().isEnabled = false;
+		}
+		Obj("LevelSelecter", null, typeof(levelScript)).tag = "LevelSelecter";
+		Obj("permanentObjects", null, typeof(saveData)).tag = "permanentObjects";
+	}
+
+	/// <summary>Arcade challenger N: an "Opponent" NPC kept into Board, with its match settings and the decks of both sides.</summary>
+	static GameObject Challenger(int n)
+	{
+		GameObject npc = Obj("challenger" + n.ToString("00"), null, typeof(Renderer), typeof(Animator), typeof(dialogManager), typeof(npcWalkRandomly));
+		npc.tag = "Opponent";
+		npc.GetComponent<npcWalkRandomly>().challenger = true;
+		dialogManager talk = npc.GetComponent<dialogManager>();
+		talk.thisOpponentName = "Challenger " + n;
+		talk.oneLiner = "Challenger " + n + " sits down at the table.";
+		talk.scoreScreenWinLine = "Challenger " + n + " takes the match.";
+		talk.scoreScreenLoseLine = "Challenger " + n + " tips its hat.";
+		talk.loseThreeInARowLine = "Three in a row? Luck.";
+		talk.winThreeInARowLine = "Three in a row for me.";
+		NPCdeck deck = Obj("NPCimportData", npc, typeof(NPCdeck)).GetComponent<NPCdeck>();
+		playerDeck mine = Obj("PlayerImportDataChallenger", npc, typeof(playerDeck)).GetComponent<playerDeck>();
+		foreach (string[] k in SideKinds())
+		{
+			if (k[0].StartsWith("specialTiePlusMinus")) continue;
+			if (n % 2 == 1 || k[0].StartsWith("value")) deck.sideOpponentDeckz.Add(OpponentCard(k[0]));
+			mine.playerDeckz.Add(HandCard(k[0], k[1]));
+		}
+		// Four challengers to each match length, 3 to 9; the last ones see the player's hand.
+		Set(deck, "NPCmatch" + (3 + 2 * Math.Min(3, (n - 1) / 4)), true);
+		deck.NPCchallengerMode = true;
+		deck.NPCchallengerNumber = n;
+		deck.NPCchallengerXRAY = n >= 12;
+		return Engine.Prefab(npc);
 	}
 
 	// ---- card prefabs ----
@@ -129,6 +174,7 @@ public static partial class Scenes
 			placeDouble d = Add<placeDouble>(g);
 			d.subtractCard = kind == "specialSubtract";
 			d.MasterCard = g;
+			d.thiscard = Card("table" + kind, 0);
 			Set(d, place, true);
 		}
 		return Engine.Prefab(g);
@@ -242,6 +288,9 @@ public static partial class Scenes
 		// Wired: a story match deals from deal_CardsV2.Awake, before this deck's Start finds the manager.
 		hand.script = game;
 		hand.backCard = back;
+		// Wired as in the inspector, since a story match starts the side decks from deal_CardsV2.Awake, before their own Awake / Start.
+		ai.gameManager = hand.gameManager = manager;
+		ai.script = hand.script = game;
 		game.thePlayerSideDeck = playerDeck;
 		game.thePlayerSideDeckScript = hand;
 		for (int i = 1; i <= 4; i++)
@@ -266,13 +315,36 @@ public static partial class Scenes
 			List<GameObject> theirs = k[0].StartsWith("value") ? ai.sideOpponentDeckBlueRed : k[0].StartsWith("plusMinus") ? ai.sideOpponentDeckPlusMinus
 				: k[0].StartsWith("specialTie") ? ai.sideOpponentDeckTieBreaker : ai.sideOpponentDeckYellow;
 			theirs.Add(preview);
+			// The balanced decks start from the plain value cards; the previews add to them.
+			if (k[0].StartsWith("value")) hand.sideDeckBalanced.Add(mine);
 		}
+		// The table's test buttons and the first prototype dealer.
+		GameObject tests = Obj("testButtons");
+		Button("placePlayerCards", tests, typeof(placePlayerCards)).GetComponent<placePlayerCards>().gameManager = manager;
+		Button("placeOpponentCards", tests, typeof(placeOpponentCards)).GetComponent<placeOpponentCards>().gameManager = manager;
+		opponentBlueCard blue = Button("opponentBlueCard", tests, typeof(opponentBlueCard)).GetComponent<opponentBlueCard>();
+		blue.gameManager = manager;
+		blue.thiscard = Card("table3", 3);
+		playerHandScript summon = Button("playerHandScript", tests, typeof(playerHandScript)).GetComponent<playerHandScript>();
+		summon.pPos1 = hand.pPos1;
+		summon.theCard = hand.value1plus;
+		Button("enable_Buttons", tests, typeof(enable_Buttons));
+		Button("disableButton", tests, typeof(disableButton));
+		deal_Cards dealer = Button("deal_Cards", tests, typeof(deal_Cards)).GetComponent<deal_Cards>();
+		dealer.deck = game.deck;
+		foreach (string i in order)
+		{
+			Set(dealer, "pPos" + i, typeof(deal_CardsV2).GetField("pPos" + i).GetValue(game));
+			Set(dealer, "dPos" + i, typeof(deal_CardsV2).GetField("dPos" + i).GetValue(game));
+		}
+
 		foreach (string f in typeof(opponentSideDeck).GetFields().Where(f => f.FieldType == typeof(GameObject)).Select(f => f.Name)
 			.Where(f => f.StartsWith("value") || f.StartsWith("plusMinus") || f.StartsWith("minusPlus") || f.StartsWith("special") && !f.EndsWith("Effects")))
 		{
 			GameObject theirs = OpponentCard(f);
 			Set(ai, f, theirs);
 			ai.sideOpponentDeckArcadeAll.Add(theirs);
+			if (f.StartsWith("value")) ai.sideOpponentDeckBalanced.Add(theirs);
 		}
 	}
 }
