@@ -285,8 +285,6 @@ public static partial class Scenes
 		ai.backCard = back;
 		GameObject playerDeck = Obj("gamePlayerSideDeck");
 		playerSideDeck hand = Add<playerSideDeck>(playerDeck);
-		// Wired: a story match deals from deal_CardsV2.Awake, before this deck's Start finds the manager.
-		hand.script = game;
 		hand.backCard = back;
 		// Wired as in the inspector, since a story match starts the side decks from deal_CardsV2.Awake, before their own Awake / Start.
 		ai.gameManager = hand.gameManager = manager;

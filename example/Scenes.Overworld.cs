@@ -10,8 +10,8 @@ public static partial class Scenes
 	static void Overworld()
 	{
 		Level(3);
-		Fader();
-		PermanentObjects(new Vector3(0, 0, 0));
+		FaderBlackScreen();
+		OverworldPlayer(new Vector3(0, 0, 0));
 		Obj("loaderCharacter", null, typeof(loaderCharacter)).GetComponent<loaderCharacter>().characterName = "permanentObjects";
 
 		// The challenger stands by the start; two talks advance its counter, then it challenges.
@@ -45,7 +45,7 @@ public static partial class Scenes
 		GameObject villager = Npc("Villager", new Vector3(-8, 5, 0), true);
 		villager.GetComponent<dialogManager>().dialogToTrigger0 = Dialog(villager, "VillagerTalk0", new[] { "Villager: The challenger never turns down a game." });
 
-		Door("Door", new Vector3(0, -4, 0), "Overworld2", 0, 2);
+		Door2D("Door", new Vector3(0, -4, 0), "Overworld2", 0, 2);
 
 		// Props: sorted once by height, or set to a fixed layer.
 		GameObject tree = Obj("Tree", null, typeof(Renderer), typeof(objectOrderInLayer));
@@ -58,7 +58,7 @@ public static partial class Scenes
 		prefs.keysToCheckFloat = new[] { "money", "playerHealth" };
 		prefs.keysToCheckInt = new[] { "slotSet" };
 
-		Inventory();
+		EquipmentInventory();
 		TokenDemo();
 	}
 
@@ -66,9 +66,9 @@ public static partial class Scenes
 	static void Overworld2()
 	{
 		Level(7);
-		Fader();
-		PermanentObjects(new Vector3(0, 2, 0));
-		Door("Door", new Vector3(0, 3, 0), "Overworld", 0, -3);
+		FaderBlackScreen();
+		OverworldPlayer(new Vector3(0, 2, 0));
+		Door2D("Door", new Vector3(0, 3, 0), "Overworld", 0, -3);
 	}
 
 	static void Level(int index)
@@ -78,7 +78,7 @@ public static partial class Scenes
 		level.GetComponent<levelScript>().currentLevel = index;
 	}
 
-	static GameObject Fader()
+	static GameObject FaderBlackScreen()
 	{
 		GameObject fader = Obj("faderBlackScreen", null, typeof(GUITexture), typeof(faderBlackScreen));
 		fader.GetComponent<GUITexture>().color = new Color(0, 0, 0, 1);
@@ -87,7 +87,7 @@ public static partial class Scenes
 	}
 
 	/// <summary>The kept root: saveData, permanentObjectsManager, the player with its camera target, the cameras.</summary>
-	static void PermanentObjects(Vector3 playerAt)
+	static void OverworldPlayer(Vector3 playerAt)
 	{
 		if (GameObject.FindWithTag("permanentObjects") != null) return;
 		GameObject root = Obj("permanentObjects", null, typeof(saveData), typeof(permanentObjectsManager));
@@ -143,7 +143,7 @@ public static partial class Scenes
 	}
 
 	/// <summary>A 2D door: a solid collider that sends the player on, and a trigger area that opens it.</summary>
-	static void Door(string name, Vector3 at, string scene, float x, float y)
+	static void Door2D(string name, Vector3 at, string scene, float x, float y)
 	{
 		GameObject door = Obj(name, null, typeof(Collider2D), typeof(doorManager));
 		door.transform.position = at;
@@ -156,7 +156,7 @@ public static partial class Scenes
 	}
 
 	/// <summary>The NGUI inventory equipmentReader reads: 12 equipment and 36 inventory slots, each holding a card; slot "0" for InventorySlotReader.</summary>
-	static void Inventory()
+	static void EquipmentInventory()
 	{
 		GameObject inventory = Obj("Inventory", null, typeof(NGUIInventory), typeof(equipmentReader), typeof(InventorySlotReader));
 		GameObject equipment = Obj("EquipmentSlots", inventory);
