@@ -212,7 +212,7 @@ public class OverworldTests
 		Assert.Equal(55, Player.transform.position.x, 3);
 		Assert.False(GameObject.FindWithTag("Opponent").GetComponent<Renderer>().enabled);
 		Play.Do("wait 1");
-		Assert.Contains(Play.Get<opponentSideDeck>("gameOpponentSideDeck").go1.name, new[] { "opponentHand1" });
+		Assert.Equal("opponentHand1", Play.Get<opponentSideDeck>("gameOpponentSideDeck").go1.name);
 		Assert.StartsWith("opponent_", Play.Get<opponentSideDeck>("gameOpponentSideDeck").sideOpponentDeck[0].name);
 
 		game = PlayMatch();
