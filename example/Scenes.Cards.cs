@@ -206,6 +206,7 @@ public static partial class Scenes
 	static void Board()
 	{
 		effect = Engine.Prefab(Obj("cardEffect"));
+		Level(2);
 		GameObject back = Engine.Prefab(Obj("backCard", null, typeof(Renderer)));
 
 		GameObject manager = Obj("gameManager");

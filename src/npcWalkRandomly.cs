@@ -127,6 +127,10 @@ public class npcWalkRandomly : MonoBehaviour {
 				thisNPC.name = thisNPCname;
 				
 				BattleOff();
+				// The kept NPC's dialogManager started before the match, so its after-match line
+				// is played from here.
+				dialogManagerScript = (dialogManager)GetComponent("dialogManager");
+				dialogManagerScript.Start();
 
 				theRenderer.enabled = true;
 				shadowNPCtheRenderer.enabled = true;
@@ -416,16 +420,15 @@ public class npcWalkRandomly : MonoBehaviour {
 					walking = false;
 				}
 				randomTime = UnityEngine.Random.Range(0.3f, 3.5f);
-				// The int Range excludes the upper bound, so only directions 1 to 7 are chosen and
-				// 8 never comes up.
-				direction = UnityEngine.Random.Range(1, 8);
+				// The int Range excludes the upper bound, so 9 gives directions 1 to 8.
+				direction = UnityEngine.Random.Range(1, 9);
 				
 			}
 			
 			if(canMove == false && !(randomTime >= 0)){
 				walking = false;
 				randomTime = UnityEngine.Random.Range(0.3f, 3.5f);
-				direction = UnityEngine.Random.Range(1, 8);
+				direction = UnityEngine.Random.Range(1, 9);
 			}
 			
 			// While talking, the NPC faces direction 1 and stands still, overriding any walking
