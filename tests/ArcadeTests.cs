@@ -1,11 +1,10 @@
 using UnityEngine;
 using Xunit;
+using static Play;
 
 /// <summary>The start menu's arcade progress, challenger matches and leaving a match (jobs C3, C6, C14's save, C15).</summary>
 public class ArcadeTests
 {
-	static bool Active(string name) { return GameObject.Find(name) != null; }
-
 	/// <summary>Decides a round of the match on the table: the player wins it or loses it.</summary>
 	static void Round(deal_CardsV2 game, bool playerWins)
 	{

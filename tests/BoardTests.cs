@@ -1,18 +1,10 @@
 using UnityEngine;
 using Xunit;
+using static Play;
 
 /// <summary>The free-play card table, from the start menu through a match (jobs C2, C4-C10, C12, C13, C16, C18).</summary>
 public class BoardTests
 {
-	static deal_CardsV2 Match(string button, float wait = 1)
-	{
-		Play.Start("StartMenu");
-		Play.Do("click FreePlay", "click " + button, "wait " + wait);
-		return Play.Get<deal_CardsV2>("gameManager");
-	}
-
-	static bool Active(string name) { return GameObject.Find(name) != null; }
-
 	[Fact]
 	public void StartWindowTabsShowOneWindow()
 	{
@@ -35,6 +27,7 @@ public class BoardTests
 		Play.Start("StartMenu");
 		Play.Do("click FreePlay");
 		Assert.Equal("Board", Application.loadedLevelName);
+		Assert.Null(GameObject.FindWithTag("permanentObjects"));
 		deal_CardsV2 game = Play.Get<deal_CardsV2>("gameManager");
 		Assert.True(game.arcadeMode);
 		Assert.True(Active("ArcadePanel"));

@@ -1,18 +1,10 @@
 using UnityEngine;
 using Xunit;
+using static Play;
 
 /// <summary>The opponent's turn, match end, the table's test buttons and the older deal paths (jobs C11, C14, C17, C19, C20).</summary>
 public class OpponentTests
 {
-	static deal_CardsV2 Match(string button, float wait = 1)
-	{
-		Play.Start("StartMenu");
-		Play.Do("click FreePlay", "click " + button, "wait " + wait);
-		return Play.Get<deal_CardsV2>("gameManager");
-	}
-
-	static bool Active(string name) { return GameObject.Find(name) != null; }
-
 	[Fact]
 	public void OpponentDrawsThinksAndHandsTheTurnBack()
 	{

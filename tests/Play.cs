@@ -32,4 +32,14 @@ public static class Play
 	}
 
 	public static bool Printed(string text) { return Engine.log.Any(l => l.Contains(text)); }
+
+	public static bool Active(string name) { return GameObject.Find(name) != null; }
+
+	/// <summary>A free-play match of the length the button names, from the start menu.</summary>
+	public static deal_CardsV2 Match(string button, float wait = 1)
+	{
+		Start("StartMenu");
+		Do("click FreePlay", "click " + button, "wait " + wait);
+		return Get<deal_CardsV2>("gameManager");
+	}
 }
