@@ -31,7 +31,7 @@ public static partial class Scenes
 		cd.portraitHappyScore = new Sprite("challengerHappyScore");
 		cd.portraitUpsetScore = new Sprite("challengerUpsetScore");
 		cd.dialogToTrigger0 = Dialog(challenger, "ChallengerTalk0", new[] { "Challenger: Nice day for a game." }, Msg("Challenger", "DialogueCounter"));
-		cd.dialogToTrigger1 = Dialog(challenger, "ChallengerChallenge", new[] { "Challenger: Pazaak, you and me, best of three!" },
+		cd.dialogToTrigger1 = Dialog(challenger, "ChallengerChallenge", new[] { "Challenger: A card game, you and me, best of three!" },
 			Msg("Challenger", "BattleOn"), Msg("permanentObjects", "BattleOn"));
 		cd.dialogToTrigger1.loadLevelOnEnd = "Board";
 		cd.dialogToTriggerWin0 = Dialog(challenger, "ChallengerAfterWin", new[] { "Challenger: You beat me fair and square." });
