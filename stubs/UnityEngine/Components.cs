@@ -73,7 +73,6 @@ namespace UnityEngine
 		public void SetBool(string name, bool value) { bools[name] = value; }
 		public void SetInteger(string name, int value) { ints[name] = value; }
 		public void SetTrigger(string name) { triggers.Add(name); }
-		public bool GetBool(string name) { bool b; return bools.TryGetValue(name, out b) && b; }
 	}
 
 	public class Rigidbody : Component

@@ -85,7 +85,7 @@ namespace UnityEngine
 						string[] p = line.Split('\t');
 						if (p.Length < 3) continue;
 						string v = Uri.UnescapeDataString(p[2]);
-						store[Uri.UnescapeDataString(p[1])] = p[0] == "f" ? float.Parse(v, CultureInfo.InvariantCulture) : p[0] == "i" ? (object)int.Parse(v) : v;
+						store[Uri.UnescapeDataString(p[1])] = p[0] == "f" ? (object)float.Parse(v, CultureInfo.InvariantCulture) : v;
 					}
 				return store;
 			}
@@ -99,7 +99,7 @@ namespace UnityEngine
 
 		static void Save()
 		{
-			System.IO.File.WriteAllLines(File, Store.Select(kv => (kv.Value is float ? "f" : kv.Value is int ? "i" : "s") + "\t" + Uri.EscapeDataString(kv.Key) + "\t"
+			System.IO.File.WriteAllLines(File, Store.Select(kv => (kv.Value is float ? "f" : "s") + "\t" + Uri.EscapeDataString(kv.Key) + "\t"
 				+ Uri.EscapeDataString(Convert.ToString(kv.Value, CultureInfo.InvariantCulture))));
 		}
 
@@ -110,7 +110,6 @@ namespace UnityEngine
 		public static int GetInt(string key) { return Get(key, 0); }
 		public static string GetString(string key) { return Get(key, ""); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
-		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value); }
 
 		public static void DeleteKey(string key) { if (Store.Remove(key)) Save(); }

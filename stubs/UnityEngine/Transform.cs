@@ -14,7 +14,7 @@ namespace UnityEngine
 
 		public Vector3 localPosition { get { return local; } set { local = value; } }
 		public Quaternion localRotation { get { return localRot; } set { localRot = value; } }
-		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
+		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } }
 
 		public Vector3 position
 		{
@@ -28,7 +28,7 @@ namespace UnityEngine
 			set { localRot = above == null ? value : Quaternion.Inverse(above.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
 
