@@ -55,8 +55,7 @@ public static partial class Scenes
 
 		PrintPlayerPrefsResult prefs = Obj("PrintPlayerPrefsResult", null, typeof(PrintPlayerPrefsResult)).GetComponent<PrintPlayerPrefsResult>();
 		prefs.keysToCheckString = new[] { "SAVE SLOT 1_tokens" };
-		prefs.keysToCheckFloat = new[] { "money", "playerHealth" };
-		prefs.keysToCheckInt = new[] { "slotSet" };
+		prefs.keysToCheckFloat = new[] { "money", "playerHealth", "slotSet" };
 
 		EquipmentInventory();
 		TokenDemo();

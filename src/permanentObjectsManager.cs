@@ -17,15 +17,15 @@ public class permanentObjectsManager : MonoBehaviour {
 	
 
 	/// <summary>
-	/// Walking is stopped, this object is moved to x = 55 and both cameras are disabled.
+	/// Walking is stopped, the player is moved to x = 55 and both cameras are disabled.
 	/// </summary>
 	public void TurnOff () {
 		playerControllerScript.canWalk = false;
 		
 		int SendAwaySpot = 55;
-		Vector3 teleport = this.transform.position;
+		Vector3 teleport = player.transform.position;
 		teleport.x = SendAwaySpot;
-		this.transform.position = teleport;
+		player.transform.position = teleport;
 		
 		MainCamera.SetActive(false);
 		UICamera.SetActive(false);

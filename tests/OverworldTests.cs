@@ -163,8 +163,10 @@ public class OverworldTests
 		Assert.True(Play.Printed("PLAYERPREFS FLOAT DOES NOT EXIST: money"));
 		Assert.Null(GameObject.Find("PrintPlayerPrefsResult"));
 		PlayerPrefs.SetFloat("money", 25);
+		PlayerPrefs.SetFloat("slotSet", 1);
 		Host.Start("Overworld");
 		Assert.True(Play.Printed("KEY: money = 25"));
+		Assert.True(Play.Printed("KEY: slotSet = 1"));
 		Assert.True(Play.Printed("PLAYERPREFS STRING DOES NOT EXIST: SAVE SLOT 1_tokens"));
 	}
 
@@ -225,6 +227,10 @@ public class OverworldTests
 		Assert.Equal(new Vector3(1.5f, 0, 0), Player.transform.position);
 		Assert.True(Player.GetComponent<playerController>().canWalk);
 		Assert.True(won, "seed 19 no longer wins the match; the lost path was taken instead");
+		// A second challenge parks the player on the table again.
+		Play.Do("wait 2", "axis Horizontal 1", "wait 0.3", "axis Horizontal 0", "key e", "wait 1.1");
+		Assert.Equal("Board", Application.loadedLevelName);
+		Assert.Equal(55, Player.transform.position.x, 3);
 		Assert.Empty(Engine.errors);
 	}
 }
