@@ -52,8 +52,8 @@ public static partial class Scenes
 			button.GetComponent<arcadeMode>().challenger = Challenger(n);
 			button.GetComponent<UIButton>().isEnabled = false;
 		}
-		Obj("LevelSelecter", null, typeof(levelScript)).tag = "LevelSelecter";
-		Obj("permanentObjects", null, typeof(saveData)).tag = "permanentObjects";
+		Level(1);
+		OverworldPlayer(new Vector3(0, 0, 0));
 	}
 
 	/// <summary>Arcade challenger N: an "Opponent" NPC kept into Board, with its match settings and the decks of both sides.</summary>
@@ -250,6 +250,7 @@ public static partial class Scenes
 		Button("escapeContinue", escape, typeof(escapeContinue)).GetComponent<escapeContinue>().escapePanel = escape;
 		Button("escapeEscape", escape, typeof(escapeEscape));
 		Button("exitGame", escape, typeof(exitGame));
+		escape.SetActive(false);
 
 		foreach (int m in new[] { 3, 5, 7, 9 })
 		{
@@ -270,6 +271,7 @@ public static partial class Scenes
 			Set(Button("Match" + m, panel, typeof(SetMatchType)).GetComponent<SetMatchType>(), "booleanMatch" + m, true);
 			Set(Button("Balanced" + m, panel, typeof(SetMatchType)).GetComponent<SetMatchType>(), "booleanMatchBalanced" + m, true);
 		}
+		panel.SetActive(false);
 
 		Button("stand_Button", null, typeof(stand_Button));
 		Button("end_Turn_Button", null, typeof(end_Turn));

@@ -3,7 +3,7 @@ using System;
 using Debug=UnityEngine.Debug;
 
 /// <summary>
-/// Same setup as the match-end screen, used on defeat, without the challenger-mode teardown.
+/// Same as the match-end screen, used on defeat.
 /// </summary>
 [System.Serializable]
 public class matchLose : MonoBehaviour {
@@ -93,6 +93,10 @@ public class matchLose : MonoBehaviour {
 			
 			Application.LoadLevel(1);
 			
+		}
+		// In challenger mode the player and opponent are destroyed, as on the match-end screen.
+		if (script.challengerMode){
+			script.DestroyPlayerAndOpponent();
 		}
 	}
 }

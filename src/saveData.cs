@@ -649,7 +649,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger01Stars <=0)
+				if(challenger01Stars <3)
 				{
 				
 					//hides the stars
@@ -659,8 +659,7 @@ public class saveData : MonoBehaviour
 				
 				}
 				
-				// Stars are only switched on here, never off: with a count of 1, stars 2 and 3
-				// keep the active state they had in the scene.
+				// Under three stars all were hidden above; this switches on as many as were won.
 				if(challenger01Stars >0)
 				{
 					if(challenger01Stars == 1)
@@ -738,7 +737,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger02Stars <=0)
+				if(challenger02Stars <3)
 				{
 				
 					//hides the stars
@@ -748,8 +747,7 @@ public class saveData : MonoBehaviour
 				
 				}
 				
-				// Stars are only switched on here; with 1 star, stars 2 and 3 keep their scene
-				// state. Counts above three show three.
+				// Counts above three show three.
 				if(challenger02Stars >0)
 				{
 					if(challenger02Stars == 1)
@@ -824,7 +822,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger03Stars <=0)
+				if(challenger03Stars <3)
 				{
 				
 					//hides the stars
@@ -908,7 +906,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger04Stars <=0)
+				if(challenger04Stars <3)
 				{
 				
 					//hides the stars
@@ -991,7 +989,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger05Stars <=0)
+				if(challenger05Stars <3)
 				{
 				
 					//hides the stars
@@ -1075,7 +1073,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger06Stars <=0)
+				if(challenger06Stars <3)
 				{
 				
 					//hides the stars
@@ -1158,7 +1156,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger07Stars <=0)
+				if(challenger07Stars <3)
 				{
 				
 					//hides the stars
@@ -1241,7 +1239,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger08Stars <=0)
+				if(challenger08Stars <3)
 				{
 				
 					//hides the stars
@@ -1326,7 +1324,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger09Stars <=0)
+				if(challenger09Stars <3)
 				{
 				
 					//hides the stars
@@ -1410,7 +1408,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger10Stars <=0)
+				if(challenger10Stars <3)
 				{
 				
 					//hides the stars
@@ -1495,7 +1493,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger11Stars <=0)
+				if(challenger11Stars <3)
 				{
 				
 					//hides the stars
@@ -1579,7 +1577,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger12Stars <=0)
+				if(challenger12Stars <3)
 				{
 				
 					//hides the stars
@@ -1662,7 +1660,7 @@ public class saveData : MonoBehaviour
 				
 				//stars
 				//hides the stars that are not yet unlocked
-				if(challenger13Stars <=0)
+				if(challenger13Stars <3)
 				{
 				
 					//hides the stars

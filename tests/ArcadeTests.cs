@@ -36,6 +36,7 @@ public class ArcadeTests
 		Assert.True(Play.Get<UIButton>("01/Button").isEnabled);
 		Assert.False(Active("02/Lock"));
 		Assert.True(Active("02/Stars/StarSlot02/Star2"));
+		Assert.False(Active("02/Stars/StarSlot03/Star3"));
 		Assert.False(Active("03/Stars/StarSlot01/Star1"));
 		Assert.Equal("Total Score: 1250", Play.Get<UILabel>("02/TotalScoreSprite/TotalScore").text);
 		Assert.True(Active("03/Lock"));
@@ -56,6 +57,7 @@ public class ArcadeTests
 		Assert.Equal("Challenger 13", game.opponentName);
 		Assert.Equal(GameObject.Find("PlayerImportDataChallenger").GetComponent<playerDeck>().playerDeckz, Play.Get<playerSideDeck>("gamePlayerSideDeck").sideDeck);
 		Assert.True(Active("sideCard4") && Active("opponentHand4"));
+		Assert.False(Active("ArcadePanel"));
 		Assert.Empty(Engine.errors);
 	}
 
@@ -69,8 +71,8 @@ public class ArcadeTests
 		Assert.Equal(3, ES2.Load<int>("myLSFile.txt?tag=challenger01StarsSave"));
 		Assert.Equal(game.totalScore, ES2.Load<int>("myLSFile.txt?tag=challenger01HighScoreIntSave"));
 		Play.Do("click matchEnd", "wait 1");
+		Assert.Equal("StartMenu", Application.loadedLevelName);
 		Assert.Null(GameObject.FindWithTag("Opponent"));
-		Play.Do("click I agree");
 		Assert.True(Active("01/Stars/StarSlot03/Star3"));
 		Assert.Equal("Total Score: " + game.totalScore, Play.Get<UILabel>("01/TotalScoreSprite/TotalScore").text);
 		Assert.True(Play.Get<UIButton>("02/Button").isEnabled);
@@ -87,7 +89,21 @@ public class ArcadeTests
 		Assert.True(game.opponentWinGame);
 		Assert.False(ES2.Exists("myLSFile.txt?tag=challenger02UnlockedSave"));
 		Play.Do("click matchLose", "wait 1");
-		Assert.NotEqual("Board", Application.loadedLevelName);
+		Assert.Equal("StartMenu", Application.loadedLevelName);
+		Assert.Null(GameObject.FindWithTag("Opponent"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void QuittingAChallengerMatchLeavesFreePlayFree()
+	{
+		Challenge("01");
+		Play.Do("key escape", "click escapeEscape");
+		Assert.Equal("StartMenu", Application.loadedLevelName);
+		Assert.Null(GameObject.FindWithTag("Opponent"));
+		Play.Do("click FreePlay");
+		Assert.False(Play.Get<deal_CardsV2>("gameManager").challengerMode);
+		Assert.True(Active("ArcadePanel"));
 		Assert.Empty(Engine.errors);
 	}
 

@@ -177,6 +177,7 @@ public class BoardTests
 	public void EscapePausesContinuesAndQuits()
 	{
 		deal_CardsV2 game = Match("Match3");
+		Assert.False(Active("escapePanel"));
 		Play.Do("key escape");
 		Assert.True(Active("escapePanel"));
 		Play.Do("click escapeContinue");

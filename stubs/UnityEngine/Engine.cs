@@ -458,6 +458,8 @@ namespace UnityEngine
 			Collider c = g.GetComponent<Collider>();
 			Collider2D c2 = g.GetComponent<Collider2D>();
 			if (!g.activeInHierarchy || !((c != null && c.enabled) || (c2 != null && c2.enabled))) return false;
+			// Input reaches scripts in a frame's Update, after that frame's Starts: a button shown last frame has had its Start.
+			StartPending();
 			g.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 			g.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
 			return true;
