@@ -182,6 +182,17 @@ public class AdventureTests
 	}
 
 	[Fact]
+	public void A8_OneSwingHitsOnce()
+	{
+		Begin();
+		ToTown();
+		Play.Do("key space", "touch sword bat", "part sword bat", "touch sword bat", "touch sword blob", "wait 0.3");
+		Assert.Equal(1, Play.Get<bat>("bat").health);
+		Assert.Equal(2, Play.Get<blob>("blob").health);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void A9_GemsScatterFlyToThePlayerAndPay()
 	{
 		Begin();

@@ -502,8 +502,12 @@ namespace UnityEngine
 			return true;
 		}
 
+		static bool Enabled(Component c) { return c is Collider ? ((Collider)c).enabled : ((Collider2D)c).enabled; }
+
+		// A pair gets no messages while either collider is disabled.
 		static void Contact(Component a, Component b, string phase)
 		{
+			if (!Enabled(a) || !Enabled(b)) return;
 			bool twoD = a is Collider2D || b is Collider2D;
 			bool trigger = twoD ? ((a as Collider2D)?.isTrigger ?? false) || ((b as Collider2D)?.isTrigger ?? false)
 				: ((a as Collider)?.isTrigger ?? false) || ((b as Collider)?.isTrigger ?? false);
