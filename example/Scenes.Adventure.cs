@@ -88,6 +88,7 @@ public static partial class Scenes
 		GameObject player = Obj("Player", root, typeof(Rigidbody), typeof(Renderer));
 		player.tag = "Player";
 		player.transform.localPosition = new Vector3(0, 0.5f, 0);
+		player.transform.localRotation = Quaternion.Euler(-90, 180, 0);
 		Col(player, false);
 		Sound(player);
 		playercontrols controls = With<playercontrols>(player);

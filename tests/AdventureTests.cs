@@ -63,6 +63,8 @@ public class AdventureTests
 		Assert.Equal(6 * 0.7071063f, body.velocity.z, 3);
 		Play.Do("key s 3");
 		Assert.StartsWith("player down", Shown("Player").name);
+		Play.Do("key space");
+		Assert.Equal(body.transform.position.z - 1.375f, Play.Get<Transform>("sword").position.z, 3);
 		Assert.Empty(Engine.errors);
 	}
 
