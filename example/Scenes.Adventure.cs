@@ -170,6 +170,8 @@ public static partial class Scenes
 	{
 		GameObject g = Obj(name, null, typeof(Rigidbody), typeof(Renderer), script);
 		g.tag = name;
+		// Drag ends the Start scatter within 3.4 units, inside the 4-unit pull to the player.
+		g.GetComponent<Rigidbody>().drag = 5;
 		Col(g, true);
 		return Engine.Prefab(g);
 	}

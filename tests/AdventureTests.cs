@@ -198,13 +198,11 @@ public class AdventureTests
 	public void A9_GemsScatterFlyToThePlayerAndPay()
 	{
 		Begin();
-		Play.Do("touch Player chestzone", "key e", "wait 0.02");
-		Rigidbody gem = Play.Get<Rigidbody>("gem(Clone)");
-		Assert.NotEqual(Vector3.zero, gem.velocity);
-		gem.transform.position = new Vector3(2, 0.5f, 0);
-		Vector3 before = gem.velocity;
-		Play.Do("wait 0.02");
-		Assert.True(gem.velocity.x < before.x);
+		Play.Do("key a 10", "touch Player chestzone", "key e", "wait 0.02");
+		Assert.NotEqual(Vector3.zero, Play.Get<Rigidbody>("gem(Clone)").velocity);
+		Play.Do("wait 2");
+		Vector3 player = Play.Get<Transform>("Player").position;
+		Assert.All(Engine.Objects().Where(g => g.name.EndsWith("(Clone)")), g => Assert.True((g.transform.position - player).magnitude < 0.5f));
 		Play.Do("touch Player gem(Clone)");
 		Assert.Equal(5, PlayerPrefs.GetFloat("money"));
 		Assert.Equal("5", Play.Get<GUIText>("moneytext").text);
