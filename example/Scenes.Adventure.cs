@@ -45,6 +45,7 @@ public static partial class Scenes
 
 	static void PermanentObjects()
 	{
+		if (GameObject.Find("permanentobjects") != null) return;
 		GameObject root = Obj("permanentobjects", null, typeof(permanentobjectmanager));
 
 		// GUI first: the player's scripts look up its objects when they are enabled.
@@ -141,9 +142,10 @@ public static partial class Scenes
 		mm.song2 = new AudioClip("song2");
 	}
 
-	/// <summary>What every playable scene holds: camera, fader, its song.</summary>
+	/// <summary>What every playable scene holds: the kept root when none came along, camera, fader, its song.</summary>
 	static void SceneBasics(int song)
 	{
+		PermanentObjects();
 		MainCamera("Main Camera", 3);
 		GameObject fade = Obj("fader", null);
 		fade.AddComponent<GUITexture>().texture = Tex("black");

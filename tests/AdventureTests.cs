@@ -341,6 +341,19 @@ public class AdventureTests
 	}
 
 	[Fact]
+	public void HouseAndTownStartByThemselves()
+	{
+		foreach (string scene in new[] { "playerhouse", "town" })
+		{
+			Play.Start(scene);
+			Play.Do("touch Player door", "wait 0.4");
+			Assert.Single(Engine.Objects(), g => g.name == "Player");
+			Assert.Equal(2, Play.Get<AudioSource>("musicmanager").played.Count);
+			Assert.Empty(Engine.errors);
+		}
+	}
+
+	[Fact]
 	public void Rules_BumpedTownspersonStopsAndSleepingStoneIgnoresHits()
 	{
 		Begin();
