@@ -9,19 +9,16 @@ namespace UnityEngine
 {
 	public class Texture : Object
 	{
-		public Texture() { }
 		public Texture(string name) { this.name = name; }
 	}
 
 	public class Sprite : Object
 	{
-		public Sprite() { }
 		public Sprite(string name) { this.name = name; }
 	}
 
 	public class AudioClip : Object
 	{
-		public AudioClip() { }
 		public AudioClip(string name) { this.name = name; }
 	}
 

@@ -59,8 +59,6 @@ namespace UnityEngine
 			Engine.Register(this);
 		}
 
-		public GameObject() : this("New Game Object") { }
-
 		public Transform transform { get { return ownTransform; } }
 		public GameObject gameObject { get { return this; } }
 		public string tag { get { return objectTag; } set { objectTag = value; } }
