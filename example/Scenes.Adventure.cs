@@ -45,6 +45,7 @@ public static partial class Scenes
 
 	static void PermanentObjects()
 	{
+		if (GameObject.Find("permanentobjects") != null) return;
 		GameObject root = Obj("permanentobjects", null, typeof(permanentobjectmanager));
 
 		// GUI first: the player's scripts look up its objects when they are enabled.
@@ -88,6 +89,7 @@ public static partial class Scenes
 		GameObject player = Obj("Player", root, typeof(Rigidbody), typeof(Renderer));
 		player.tag = "Player";
 		player.transform.localPosition = new Vector3(0, 0.5f, 0);
+		player.transform.localRotation = Quaternion.Euler(-90, 180, 0);
 		Col(player, false);
 		Sound(player);
 		playercontrols controls = With<playercontrols>(player);
@@ -140,9 +142,10 @@ public static partial class Scenes
 		mm.song2 = new AudioClip("song2");
 	}
 
-	/// <summary>What every playable scene holds: camera, fader, its song.</summary>
+	/// <summary>What every playable scene holds: the kept root when none came along, camera, fader, its song.</summary>
 	static void SceneBasics(int song)
 	{
+		PermanentObjects();
 		MainCamera("Main Camera", 3);
 		GameObject fade = Obj("fader", null);
 		fade.AddComponent<GUITexture>().texture = Tex("black");
@@ -169,6 +172,8 @@ public static partial class Scenes
 	{
 		GameObject g = Obj(name, null, typeof(Rigidbody), typeof(Renderer), script);
 		g.tag = name;
+		// Drag ends the Start scatter within 3.4 units, inside the 4-unit pull to the player.
+		g.GetComponent<Rigidbody>().drag = 5;
 		Col(g, true);
 		return Engine.Prefab(g);
 	}

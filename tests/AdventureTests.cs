@@ -63,6 +63,8 @@ public class AdventureTests
 		Assert.Equal(6 * 0.7071063f, body.velocity.z, 3);
 		Play.Do("key s 3");
 		Assert.StartsWith("player down", Shown("Player").name);
+		Play.Do("key space");
+		Assert.Equal(body.transform.position.z - 1.375f, Play.Get<Transform>("sword").position.z, 3);
 		Assert.Empty(Engine.errors);
 	}
 
@@ -182,16 +184,25 @@ public class AdventureTests
 	}
 
 	[Fact]
+	public void A8_OneSwingHitsOnce()
+	{
+		Begin();
+		ToTown();
+		Play.Do("key space", "touch sword bat", "part sword bat", "touch sword bat", "touch sword blob", "wait 0.3");
+		Assert.Equal(1, Play.Get<bat>("bat").health);
+		Assert.Equal(2, Play.Get<blob>("blob").health);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void A9_GemsScatterFlyToThePlayerAndPay()
 	{
 		Begin();
-		Play.Do("touch Player chestzone", "key e", "wait 0.02");
-		Rigidbody gem = Play.Get<Rigidbody>("gem(Clone)");
-		Assert.NotEqual(Vector3.zero, gem.velocity);
-		gem.transform.position = new Vector3(2, 0.5f, 0);
-		Vector3 before = gem.velocity;
-		Play.Do("wait 0.02");
-		Assert.True(gem.velocity.x < before.x);
+		Play.Do("key a 10", "touch Player chestzone", "key e", "wait 0.02");
+		Assert.NotEqual(Vector3.zero, Play.Get<Rigidbody>("gem(Clone)").velocity);
+		Play.Do("wait 2");
+		Vector3 player = Play.Get<Transform>("Player").position;
+		Assert.All(Engine.Objects().Where(g => g.name.EndsWith("(Clone)")), g => Assert.True((g.transform.position - player).magnitude < 0.5f));
 		Play.Do("touch Player gem(Clone)");
 		Assert.Equal(5, PlayerPrefs.GetFloat("money"));
 		Assert.Equal("5", Play.Get<GUIText>("moneytext").text);
@@ -327,6 +338,19 @@ public class AdventureTests
 		Play.Do("wait 0.5");
 		Assert.Equal("blacksmith2", Shown("blacksmith").name);
 		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void HouseAndTownStartByThemselves()
+	{
+		foreach (string scene in new[] { "playerhouse", "town" })
+		{
+			Play.Start(scene);
+			Play.Do("touch Player door", "wait 0.4");
+			Assert.Single(Engine.Objects(), g => g.name == "Player");
+			Assert.Equal(2, Play.Get<AudioSource>("musicmanager").played.Count);
+			Assert.Empty(Engine.errors);
+		}
 	}
 
 	[Fact]
