@@ -35,7 +35,7 @@ public class SetMatchType : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// StartGame runs as a coroutine of this component, so deactivating this object stops it.
+	/// StartGame runs as a coroutine of the gameManager, so hiding the panel does not stop it.
 	/// </summary>
 	public void OnClick()
 	{
@@ -55,25 +55,25 @@ public class SetMatchType : MonoBehaviour
 		{
 			script.match3						= true;
 			script.Match3();
-			StartCoroutine(script.StartGame());
+			script.StartCoroutine(script.StartGame());
 		}
 		else if (booleanMatch5 == bool3)
 		{
 			script.match5						= true; 
 			script.Match5();
-			StartCoroutine(script.StartGame());
+			script.StartCoroutine(script.StartGame());
 		}
 		else if (booleanMatch7 == bool3)
 		{
 			script.match7						= true;
 			script.Match7();
-			StartCoroutine(script.StartGame());
+			script.StartCoroutine(script.StartGame());
 		}
 		else if (booleanMatch9 == bool3)
 		{
 			script.match9						= true;
 			script.Match9();
-			StartCoroutine(script.StartGame());
+			script.StartCoroutine(script.StartGame());
 		}
 		
 		else if (booleanMatchBalanced3 == bool3)
@@ -81,28 +81,28 @@ public class SetMatchType : MonoBehaviour
 			script.match3						= true;
 			script.match3Balanced				= true;
 			script.Match3();
-			StartCoroutine(script.StartGame());
+			script.StartCoroutine(script.StartGame());
 		}
 		else if (booleanMatchBalanced5 == bool3)
 		{
 			script.match5						= true;
 			script.match5Balanced				= true;
 			script.Match5();
-			StartCoroutine(script.StartGame());
+			script.StartCoroutine(script.StartGame());
 		}
 		else if (booleanMatchBalanced7 == bool3)
 		{
 			script.match7						= true;
 			script.match7Balanced				= true;
 			script.Match7();
-			StartCoroutine(script.StartGame());	
+			script.StartCoroutine(script.StartGame());	
 		}
 		else if (booleanMatchBalanced9 == bool3)
 		{
 			script.match9						= true;
 			script.match9Balanced				= true;
 			script.Match9();
-			StartCoroutine(script.StartGame());
+			script.StartCoroutine(script.StartGame());
 		}
 	}
 	

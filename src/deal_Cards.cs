@@ -57,8 +57,7 @@ public class deal_Cards : MonoBehaviour
 	
 	/// <summary>
 	/// Deals player, dealer, player, dealer, with delayTime before each card. Each card is renamed
-	/// and then looked up by that name, so a leftover object with the same name can be found
-	/// instead of the new card.
+	/// and kept as dealt, so a leftover object with the same name is never taken for it.
 	/// </summary>
 	public IEnumerator StartDealing()
 	{
@@ -66,28 +65,28 @@ public class deal_Cards : MonoBehaviour
 		GameObject playerCard1					= DealCard();
 		playerCard1.transform.position			= pPos1.transform.position;
 		playerCard1.name						= "playerFirst";
-		playerFirstCard							= GameObject.Find("playerFirst");
+		playerFirstCard							= playerCard1;
 		int card1Value							= playerFirstCard.GetComponent<card_Value>().cardNumber;
 		
 		yield return new WaitForSeconds(delayTime);
 		GameObject dealerCard1					= DealCard();
 		dealerCard1.transform.position			= dPos1.transform.position;
 		dealerCard1.name						= "dealerFirst";
-		dealerFirstCard							= GameObject.Find("dealerFirst");
+		dealerFirstCard							= dealerCard1;
 		int dCard1								= dealerFirstCard.GetComponent<card_Value>().cardNumber;
 		
 		yield return new WaitForSeconds(delayTime);
 		GameObject playerCard2					= DealCard();
 		playerCard2.transform.position			= pPos2.transform.position;
 		playerCard2.name						= "playerSecond";
-		playerSecondCard						= GameObject.Find("playerSecond");
+		playerSecondCard						= playerCard2;
 		int card2Value							= playerSecondCard.GetComponent<card_Value>().cardNumber;
 		
 		yield return new WaitForSeconds(delayTime);
 		GameObject dealerCard2					= DealCard();
 		dealerCard2.transform.position			= dPos2.transform.position;
 		dealerCard2.name						= "dealerSecond";	
-		dealerSecondCard						= GameObject.Find("dealerSecond");
+		dealerSecondCard						= dealerCard2;
 		int dCard2								= dealerSecondCard.GetComponent<card_Value>().cardNumber;
 	}
 

@@ -157,6 +157,7 @@ else if(match7 == start) {
     StartCoroutine(LosePanel7());
 
     if(haveOpponent == start && opponentTextActive == false && round3 == false){
+      round3 = true;
       StartCoroutine(TextFadeIn());
       print("fading in text");
       opponentTextLabel.text = opponentRound3WinLine;

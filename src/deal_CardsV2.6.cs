@@ -374,20 +374,21 @@ public partial class deal_CardsV2 : MonoBehaviour
     
     public virtual void ResetPlayerCardSlot()
     {
-        // AddRange appends without clearing, so calling this while slots remain would push the
-        // count above 9 and no position branch would match until it drops back.
+        // Cleared first, so slots left open from the last round do not push the count above 9.
+        playerCardOpen.Clear();
         playerCardOpen.AddRange(playerCardSlots);    
     }
 
     public virtual void ResetOpponentCardSlot()
     {
+        OpponentCardOpen.Clear();
         OpponentCardOpen.AddRange(OpponentCardSlots);
     }
 
     public virtual void ResetDeck()
     {
-        // Appends the full deck to whatever is left in cards, so calling this mid-round can put
-        // duplicate prefabs in the draw pile.
+        // Cleared first, so cards left undrawn are not doubled in the draw pile.
+        cards.Clear();
         cards.AddRange(deck);
     }
     

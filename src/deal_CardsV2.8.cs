@@ -98,9 +98,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                 effect.transform.parent = gameObject.transform;
                 opponentScore3.GetComponent<Renderer>().material.color = Color.red;
                 StartCoroutine_Auto(LosePanel5());
-                // The round3, round5 and round7 flags stop each milestone taunt from repeating. In
-                // the match7 score-3 branch round3 is never set, so that taunt can show again if
-                // the flag stays false.
+                // The round3, round5 and round7 flags stop each milestone taunt from repeating.
                 if (haveOpponent == true && opponentTextActive == false && round3 == false)
                 {
                     round3 = true;
@@ -168,6 +166,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                 StartCoroutine_Auto(LosePanel7());
                 if (haveOpponent == true && opponentTextActive == false && round3 == false)
                 {
+                    round3 = true;
                     StartCoroutine_Auto(TextFadeIn());
                     Debug.Log("fading in text");
                     opponentTextLabel.text = opponentRound3WinLine;

@@ -20,8 +20,8 @@ public class end_Turn : MonoBehaviour
     }
 
     /// <summary>
-    /// The checks below are not exclusive: a total of 20 or more with "playerNine" present starts
-    /// CheckScores twice.
+    /// Over 20 only the scores are checked. Otherwise the turn passes on, or with "playerNine"
+    /// present the scores are checked; at exactly 20 that second check follows the first.
     /// </summary>
     public virtual IEnumerator SetToOpponentTurn()
     {
@@ -29,8 +29,8 @@ public class end_Turn : MonoBehaviour
         // opponent's turn runs.
         theGameManagerScript.lockplayer = true;
         theGameManagerScript.lockplayerall = true;
-        // Reaching exactly 20 ends the player's turn as a stand, so the opponent does not get a
-        // move from here.
+        // Reaching exactly 20 ends the player's turn as a stand; the opponent still plays on
+        // below until it stands or busts, unless this check settled the round.
         if (theGameManagerScript.playersHand == 20)
         {
             theGameManagerScript.playerStand = true;
@@ -42,6 +42,7 @@ public class end_Turn : MonoBehaviour
             theGameManagerScript.playerStand = true;
             StartCoroutine_Auto(theGameManagerScript.CheckScores());
             print("end turn button stopping the game to check scores");
+            yield break;
         }
         // A ninth player card means the row is full, so scores are checked instead of passing the
         // turn.

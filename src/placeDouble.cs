@@ -176,7 +176,7 @@ public GameObject gameManager;
 		} else if (script.playerCardOpen.Count == 1)
 		{
 			print("player card slots = 1");
-			StartCoroutine(script.NineCards());
+			script.StartCoroutine(script.NineCards());
 		}
 
 		print("player played Subtract Card");
@@ -259,7 +259,7 @@ public GameObject gameManager;
 		} else if (script.playerCardOpen.Count == 1)
 		{
 			print("player card slots = 1");
-			StartCoroutine(script.NineCards());
+			script.StartCoroutine(script.NineCards());
 		}
 
 		print("player played Double Card");

@@ -235,7 +235,7 @@ public class placePlayerCard : MonoBehaviour
 		else if (script.playerCardOpen.Count == 1)
 		{
 			print("player card slots = 1");
-			StartCoroutine_Auto(script.NineCards());
+			script.StartCoroutine(script.NineCards());
 		}
 	}
 

@@ -30,11 +30,13 @@ public class stand_Button : MonoBehaviour
 		script.DisableAllButtons();
 		
 		// A hand above 20 goes straight to scoring. At 20 or under, scoring starts early only if
-		// the opponent already leads without going over 20.
+		// the opponent already leads without going over 20. Either ends the turn here, so the
+		// opponent does not play on.
 		if (script.playersHand > 20)
 		{
 			StartCoroutine(script.CheckScores());
 			print("stand button stopping the game to check scores");
+			yield break;
 		}
 		else
 		{
@@ -43,6 +45,7 @@ public class stand_Button : MonoBehaviour
 				script.opponentStand 			= true;
 				StartCoroutine(script.CheckScores());
 				print("stand button stopping the game to check scores because the player is standing on a lower score than opponent");
+				yield break;
 			}
 		}
 		

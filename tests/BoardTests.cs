@@ -110,6 +110,21 @@ public class BoardTests
 		Assert.True(Active("opponentOne"));
 	}
 
+	[Theory]
+	[InlineData("end_Turn_Button", 22, 0)]
+	[InlineData("stand_Button", 22, 0)]
+	[InlineData("stand_Button", 15, 18)]
+	public void ScoredTurnGivesTheOpponentNoMove(string button, int player, int opponent)
+	{
+		deal_CardsV2 game = Match("Match3");
+		game.playersHand = player;
+		game.opponentsHand = opponent;
+		Play.Do("click " + button, "wait 1");
+		Assert.True(Active("losePanel"));
+		Assert.Equal(1, game.opponentScore);
+		Assert.False(Play.Printed("going to opponent's turn"));
+	}
+
 	[Fact]
 	public void StandLetsTheOpponentPlayOutTheRound()
 	{

@@ -117,6 +117,11 @@ public class OpponentTests
 		game.DisableAllButtons();
 		Play.Do("click enable_Buttons");
 		Assert.True(Play.Get<UIButton>("stand_Button").isEnabled);
+		while (game.OpponentCardOpen.Count > 1) Play.Do("click opponentBlueCard");
+		Play.Do("click opponentBlueCard");
+		Assert.Equal(game.dPos9.position, GameObject.Find("opponentNine").transform.position);
+		Assert.True(game.opponentNineCards);
+		Assert.Empty(Engine.errors);
 	}
 
 	[Fact]
@@ -128,6 +133,10 @@ public class OpponentTests
 		Assert.Equal(dealer.pPos2.position, GameObject.Find("playerSecond").transform.position);
 		Assert.Equal(dealer.dPos2.position, GameObject.Find("dealerSecond").transform.position);
 		Assert.True(Active("playerFirst") && Active("dealerFirst"));
+		GameObject first = dealer.playerFirstCard;
+		Play.Do("click deal_Cards", "wait 2");
+		Assert.NotSame(first, dealer.playerFirstCard);
+		Assert.Equal(dealer.pPos1.position, dealer.playerFirstCard.transform.position);
 	}
 
 	[Fact]
