@@ -154,16 +154,16 @@ public static partial class Scenes
 		area.GetComponent<Collider2D>().isTrigger = true;
 	}
 
-	/// <summary>The NGUI inventory equipmentReader reads: 12 equipment and 36 inventory slots, each holding a card; slot "0" for InventorySlotReader.</summary>
+	/// <summary>The NGUI inventory equipmentReader reads: 12 equipment slots, the last one free, and 36 inventory slots, cards in the first 4; slot "0" for InventorySlotReader.</summary>
 	static void EquipmentInventory()
 	{
 		GameObject inventory = Obj("Inventory", null, typeof(NGUIInventory), typeof(equipmentReader), typeof(InventorySlotReader));
 		GameObject equipment = Obj("EquipmentSlots", inventory);
 		for (int i = 1; i <= 12; i++)
-			Obj(i.ToString(), equipment, typeof(NGUIEquipmentSlot)).GetComponent<NGUIEquipmentSlot>().item = new NGUIItem((i <= 6 ? "plus" : "minus") + ((i - 1) % 6 + 1));
+			Obj(i.ToString(), equipment, typeof(NGUIEquipmentSlot)).GetComponent<NGUIEquipmentSlot>().item = i < 12 ? new NGUIItem((i <= 6 ? "plus" : "minus") + ((i - 1) % 6 + 1)) : null;
 		GameObject slots = Obj("InventorySlots", inventory);
 		for (int i = 1; i <= 36; i++)
-			Obj(i.ToString(), slots, typeof(NGUIInventorySlot)).GetComponent<NGUIInventorySlot>().item = new NGUIItem(i <= 4 ? "plusMinus" + i : "empty");
+			Obj(i.ToString(), slots, typeof(NGUIInventorySlot)).GetComponent<NGUIInventorySlot>().item = i <= 4 ? new NGUIItem("plusMinus" + i) : null;
 		Obj("0", slots, typeof(UISprite));
 	}
 

@@ -468,11 +468,11 @@ public class dialogManager : MonoBehaviour {
 					}
 				}
 
-				// GetKey fires every frame the key is held; DialogUI.ended presumably turns false
-				// once Play starts, which stops repeats.
+				// GetKeyDown fires only in the frame the key goes down, so a key still held when a
+				// dialog ends does not start the next one.
 				if (canTriggerDialog && DialogUI.ended) {
 					// multi dialog thing
-					if (Input.GetKey (KeyCode.E)) {
+					if (Input.GetKeyDown ("e")) {
 						// Only the slot equal to dialogCount plays; if that slot is empty nothing
 						// plays, since lower slots also need their own count.
 						if (dialogToTrigger10 != null && dialogCount == 10) {

@@ -374,22 +374,21 @@ public class equipmentReader : MonoBehaviour
 		equippedCard10 = ((NGUIEquipmentSlot)(NGUIEquipmentSlot)equipmentSlot10.GetComponent(typeof(NGUIEquipmentSlot))).item;
 		equippedCard11 = ((NGUIEquipmentSlot)(NGUIEquipmentSlot)equipmentSlot11.GetComponent(typeof(NGUIEquipmentSlot))).item;
 		equippedCard12 = ((NGUIEquipmentSlot)(NGUIEquipmentSlot)equipmentSlot12.GetComponent(typeof(NGUIEquipmentSlot))).item;
-		// Each name is read from the slot's current item with no null check. So a slot must hold
-		// an item when this runs, or the access throws and the remaining names and the inventory
-		// block are skipped. The string is taken once here and does not follow later changes to
-		// the item until the next refresh.
-		equippedCardItemName1 = equippedCard1.itemName;
-		equippedCardItemName2 = equippedCard2.itemName;
-		equippedCardItemName3 = equippedCard3.itemName;
-		equippedCardItemName4 = equippedCard4.itemName;
-		equippedCardItemName5 = equippedCard5.itemName;
-		equippedCardItemName6 = equippedCard6.itemName;
-		equippedCardItemName7 = equippedCard7.itemName;
-		equippedCardItemName8 = equippedCard8.itemName;
-		equippedCardItemName9 = equippedCard9.itemName;
-		equippedCardItemName10 = equippedCard10.itemName;
-		equippedCardItemName11 = equippedCard11.itemName;
-		equippedCardItemName12 = equippedCard12.itemName;
+		// Each name is read from the slot's current item; an empty slot gives an empty name.
+		// The string is taken once here and does not follow later changes to the item until the
+		// next refresh.
+		equippedCardItemName1 = equippedCard1 != null ? equippedCard1.itemName : "";
+		equippedCardItemName2 = equippedCard2 != null ? equippedCard2.itemName : "";
+		equippedCardItemName3 = equippedCard3 != null ? equippedCard3.itemName : "";
+		equippedCardItemName4 = equippedCard4 != null ? equippedCard4.itemName : "";
+		equippedCardItemName5 = equippedCard5 != null ? equippedCard5.itemName : "";
+		equippedCardItemName6 = equippedCard6 != null ? equippedCard6.itemName : "";
+		equippedCardItemName7 = equippedCard7 != null ? equippedCard7.itemName : "";
+		equippedCardItemName8 = equippedCard8 != null ? equippedCard8.itemName : "";
+		equippedCardItemName9 = equippedCard9 != null ? equippedCard9.itemName : "";
+		equippedCardItemName10 = equippedCard10 != null ? equippedCard10.itemName : "";
+		equippedCardItemName11 = equippedCard11 != null ? equippedCard11.itemName : "";
+		equippedCardItemName12 = equippedCard12 != null ? equippedCard12.itemName : "";
 		// The inventory slots follow the same path rule as the equipment slots: child "N" under
 		// "InventorySlots" fills inventorySlotN, for N from 1 to 36. A missing child leaves its
 		// field null, and the GetComponent call that follows for it throws.
@@ -468,45 +467,45 @@ public class equipmentReader : MonoBehaviour
 		inventoryCard34 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot34.GetComponent(typeof(NGUIInventorySlot))).item;
 		inventoryCard35 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot35.GetComponent(typeof(NGUIInventorySlot))).item;
 		inventoryCard36 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot36.GetComponent(typeof(NGUIInventorySlot))).item;
-		// As with equipped cards, every inventory slot's item must be non-null here. Card N's name
+		// As with equipped cards, an empty inventory slot gives an empty name. Card N's name
 		// always goes to inventoryCardItemNameN, so the name and card fields with the same number
 		// describe the same slot after each refresh.
-		inventoryCardItemName1 = inventoryCard1.itemName;
-		inventoryCardItemName2 = inventoryCard2.itemName;
-		inventoryCardItemName3 = inventoryCard3.itemName;
-		inventoryCardItemName4 = inventoryCard4.itemName;
-		inventoryCardItemName5 = inventoryCard5.itemName;
-		inventoryCardItemName6 = inventoryCard6.itemName;
-		inventoryCardItemName7 = inventoryCard7.itemName;
-		inventoryCardItemName8 = inventoryCard8.itemName;
-		inventoryCardItemName9 = inventoryCard9.itemName;
-		inventoryCardItemName10 = inventoryCard10.itemName;
-		inventoryCardItemName11 = inventoryCard11.itemName;
-		inventoryCardItemName12 = inventoryCard12.itemName;
-		inventoryCardItemName13 = inventoryCard13.itemName;
-		inventoryCardItemName14 = inventoryCard14.itemName;
-		inventoryCardItemName15 = inventoryCard15.itemName;
-		inventoryCardItemName16 = inventoryCard16.itemName;
-		inventoryCardItemName17 = inventoryCard17.itemName;
-		inventoryCardItemName18 = inventoryCard18.itemName;
-		inventoryCardItemName19 = inventoryCard19.itemName;
-		inventoryCardItemName20 = inventoryCard20.itemName;
-		inventoryCardItemName21 = inventoryCard21.itemName;
-		inventoryCardItemName22 = inventoryCard22.itemName;
-		inventoryCardItemName23 = inventoryCard23.itemName;
-		inventoryCardItemName24 = inventoryCard24.itemName;
-		inventoryCardItemName25 = inventoryCard25.itemName;
-		inventoryCardItemName26 = inventoryCard26.itemName;
-		inventoryCardItemName27 = inventoryCard27.itemName;
-		inventoryCardItemName28 = inventoryCard28.itemName;
-		inventoryCardItemName29 = inventoryCard29.itemName;
-		inventoryCardItemName30 = inventoryCard30.itemName;
-		inventoryCardItemName31 = inventoryCard31.itemName;
-		inventoryCardItemName32 = inventoryCard32.itemName;
-		inventoryCardItemName33 = inventoryCard33.itemName;
-		inventoryCardItemName34 = inventoryCard34.itemName;
-		inventoryCardItemName35 = inventoryCard35.itemName;
-		inventoryCardItemName36 = inventoryCard36.itemName;
+		inventoryCardItemName1 = inventoryCard1 != null ? inventoryCard1.itemName : "";
+		inventoryCardItemName2 = inventoryCard2 != null ? inventoryCard2.itemName : "";
+		inventoryCardItemName3 = inventoryCard3 != null ? inventoryCard3.itemName : "";
+		inventoryCardItemName4 = inventoryCard4 != null ? inventoryCard4.itemName : "";
+		inventoryCardItemName5 = inventoryCard5 != null ? inventoryCard5.itemName : "";
+		inventoryCardItemName6 = inventoryCard6 != null ? inventoryCard6.itemName : "";
+		inventoryCardItemName7 = inventoryCard7 != null ? inventoryCard7.itemName : "";
+		inventoryCardItemName8 = inventoryCard8 != null ? inventoryCard8.itemName : "";
+		inventoryCardItemName9 = inventoryCard9 != null ? inventoryCard9.itemName : "";
+		inventoryCardItemName10 = inventoryCard10 != null ? inventoryCard10.itemName : "";
+		inventoryCardItemName11 = inventoryCard11 != null ? inventoryCard11.itemName : "";
+		inventoryCardItemName12 = inventoryCard12 != null ? inventoryCard12.itemName : "";
+		inventoryCardItemName13 = inventoryCard13 != null ? inventoryCard13.itemName : "";
+		inventoryCardItemName14 = inventoryCard14 != null ? inventoryCard14.itemName : "";
+		inventoryCardItemName15 = inventoryCard15 != null ? inventoryCard15.itemName : "";
+		inventoryCardItemName16 = inventoryCard16 != null ? inventoryCard16.itemName : "";
+		inventoryCardItemName17 = inventoryCard17 != null ? inventoryCard17.itemName : "";
+		inventoryCardItemName18 = inventoryCard18 != null ? inventoryCard18.itemName : "";
+		inventoryCardItemName19 = inventoryCard19 != null ? inventoryCard19.itemName : "";
+		inventoryCardItemName20 = inventoryCard20 != null ? inventoryCard20.itemName : "";
+		inventoryCardItemName21 = inventoryCard21 != null ? inventoryCard21.itemName : "";
+		inventoryCardItemName22 = inventoryCard22 != null ? inventoryCard22.itemName : "";
+		inventoryCardItemName23 = inventoryCard23 != null ? inventoryCard23.itemName : "";
+		inventoryCardItemName24 = inventoryCard24 != null ? inventoryCard24.itemName : "";
+		inventoryCardItemName25 = inventoryCard25 != null ? inventoryCard25.itemName : "";
+		inventoryCardItemName26 = inventoryCard26 != null ? inventoryCard26.itemName : "";
+		inventoryCardItemName27 = inventoryCard27 != null ? inventoryCard27.itemName : "";
+		inventoryCardItemName28 = inventoryCard28 != null ? inventoryCard28.itemName : "";
+		inventoryCardItemName29 = inventoryCard29 != null ? inventoryCard29.itemName : "";
+		inventoryCardItemName30 = inventoryCard30 != null ? inventoryCard30.itemName : "";
+		inventoryCardItemName31 = inventoryCard31 != null ? inventoryCard31.itemName : "";
+		inventoryCardItemName32 = inventoryCard32 != null ? inventoryCard32.itemName : "";
+		inventoryCardItemName33 = inventoryCard33 != null ? inventoryCard33.itemName : "";
+		inventoryCardItemName34 = inventoryCard34 != null ? inventoryCard34.itemName : "";
+		inventoryCardItemName35 = inventoryCard35 != null ? inventoryCard35.itemName : "";
+		inventoryCardItemName36 = inventoryCard36 != null ? inventoryCard36.itemName : "";
 		return;
 	}
 
@@ -536,21 +535,20 @@ public class equipmentReader : MonoBehaviour
 		// Names are refreshed after all twelve equipped cards are re-read, so each name matches
 		// the card stored in this same frame. Moving these lines above the card reads would pair
 		// each name with the previous frame's card.
-		equippedCardItemName1 = equippedCard1.itemName;
-		equippedCardItemName2 = equippedCard2.itemName;
-		equippedCardItemName3 = equippedCard3.itemName;
-		equippedCardItemName4 = equippedCard4.itemName;
-		equippedCardItemName5 = equippedCard5.itemName;
-		equippedCardItemName6 = equippedCard6.itemName;
-		equippedCardItemName7 = equippedCard7.itemName;
-		equippedCardItemName8 = equippedCard8.itemName;
-		equippedCardItemName9 = equippedCard9.itemName;
-		equippedCardItemName10 = equippedCard10.itemName;
-		equippedCardItemName11 = equippedCard11.itemName;
-		equippedCardItemName12 = equippedCard12.itemName;
+		equippedCardItemName1 = equippedCard1 != null ? equippedCard1.itemName : "";
+		equippedCardItemName2 = equippedCard2 != null ? equippedCard2.itemName : "";
+		equippedCardItemName3 = equippedCard3 != null ? equippedCard3.itemName : "";
+		equippedCardItemName4 = equippedCard4 != null ? equippedCard4.itemName : "";
+		equippedCardItemName5 = equippedCard5 != null ? equippedCard5.itemName : "";
+		equippedCardItemName6 = equippedCard6 != null ? equippedCard6.itemName : "";
+		equippedCardItemName7 = equippedCard7 != null ? equippedCard7.itemName : "";
+		equippedCardItemName8 = equippedCard8 != null ? equippedCard8.itemName : "";
+		equippedCardItemName9 = equippedCard9 != null ? equippedCard9.itemName : "";
+		equippedCardItemName10 = equippedCard10 != null ? equippedCard10.itemName : "";
+		equippedCardItemName11 = equippedCard11 != null ? equippedCard11.itemName : "";
+		equippedCardItemName12 = equippedCard12 != null ? equippedCard12.itemName : "";
 		// The inventory block runs only after the equipment block has finished without an
-		// exception. An empty equipment slot therefore also stops the inventory fields from
-		// refreshing in that frame.
+		// exception.
 		inventoryCard1 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot1.GetComponent(typeof(NGUIInventorySlot))).item;
 		inventoryCard2 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot2.GetComponent(typeof(NGUIInventorySlot))).item;
 		inventoryCard3 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot3.GetComponent(typeof(NGUIInventorySlot))).item;
@@ -588,43 +586,43 @@ public class equipmentReader : MonoBehaviour
 		inventoryCard35 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot35.GetComponent(typeof(NGUIInventorySlot))).item;
 		inventoryCard36 = ((NGUIInventorySlot)(NGUIInventorySlot)inventorySlot36.GetComponent(typeof(NGUIInventorySlot))).item;
 		// After this step, for every N from 1 to 36, inventoryCardItemNameN equals
-		// inventoryCardN.itemName as read in this frame.
-		inventoryCardItemName1 = inventoryCard1.itemName;
-		inventoryCardItemName2 = inventoryCard2.itemName;
-		inventoryCardItemName3 = inventoryCard3.itemName;
-		inventoryCardItemName4 = inventoryCard4.itemName;
-		inventoryCardItemName5 = inventoryCard5.itemName;
-		inventoryCardItemName6 = inventoryCard6.itemName;
-		inventoryCardItemName7 = inventoryCard7.itemName;
-		inventoryCardItemName8 = inventoryCard8.itemName;
-		inventoryCardItemName9 = inventoryCard9.itemName;
-		inventoryCardItemName10 = inventoryCard10.itemName;
-		inventoryCardItemName11 = inventoryCard11.itemName;
-		inventoryCardItemName12 = inventoryCard12.itemName;
-		inventoryCardItemName13 = inventoryCard13.itemName;
-		inventoryCardItemName14 = inventoryCard14.itemName;
-		inventoryCardItemName15 = inventoryCard15.itemName;
-		inventoryCardItemName16 = inventoryCard16.itemName;
-		inventoryCardItemName17 = inventoryCard17.itemName;
-		inventoryCardItemName18 = inventoryCard18.itemName;
-		inventoryCardItemName19 = inventoryCard19.itemName;
-		inventoryCardItemName20 = inventoryCard20.itemName;
-		inventoryCardItemName21 = inventoryCard21.itemName;
-		inventoryCardItemName22 = inventoryCard22.itemName;
-		inventoryCardItemName23 = inventoryCard23.itemName;
-		inventoryCardItemName24 = inventoryCard24.itemName;
-		inventoryCardItemName25 = inventoryCard25.itemName;
-		inventoryCardItemName26 = inventoryCard26.itemName;
-		inventoryCardItemName27 = inventoryCard27.itemName;
-		inventoryCardItemName28 = inventoryCard28.itemName;
-		inventoryCardItemName29 = inventoryCard29.itemName;
-		inventoryCardItemName30 = inventoryCard30.itemName;
-		inventoryCardItemName31 = inventoryCard31.itemName;
-		inventoryCardItemName32 = inventoryCard32.itemName;
-		inventoryCardItemName33 = inventoryCard33.itemName;
-		inventoryCardItemName34 = inventoryCard34.itemName;
-		inventoryCardItemName35 = inventoryCard35.itemName;
-		inventoryCardItemName36 = inventoryCard36.itemName;
+		// inventoryCardN.itemName as read in this frame, or is empty when that slot is empty.
+		inventoryCardItemName1 = inventoryCard1 != null ? inventoryCard1.itemName : "";
+		inventoryCardItemName2 = inventoryCard2 != null ? inventoryCard2.itemName : "";
+		inventoryCardItemName3 = inventoryCard3 != null ? inventoryCard3.itemName : "";
+		inventoryCardItemName4 = inventoryCard4 != null ? inventoryCard4.itemName : "";
+		inventoryCardItemName5 = inventoryCard5 != null ? inventoryCard5.itemName : "";
+		inventoryCardItemName6 = inventoryCard6 != null ? inventoryCard6.itemName : "";
+		inventoryCardItemName7 = inventoryCard7 != null ? inventoryCard7.itemName : "";
+		inventoryCardItemName8 = inventoryCard8 != null ? inventoryCard8.itemName : "";
+		inventoryCardItemName9 = inventoryCard9 != null ? inventoryCard9.itemName : "";
+		inventoryCardItemName10 = inventoryCard10 != null ? inventoryCard10.itemName : "";
+		inventoryCardItemName11 = inventoryCard11 != null ? inventoryCard11.itemName : "";
+		inventoryCardItemName12 = inventoryCard12 != null ? inventoryCard12.itemName : "";
+		inventoryCardItemName13 = inventoryCard13 != null ? inventoryCard13.itemName : "";
+		inventoryCardItemName14 = inventoryCard14 != null ? inventoryCard14.itemName : "";
+		inventoryCardItemName15 = inventoryCard15 != null ? inventoryCard15.itemName : "";
+		inventoryCardItemName16 = inventoryCard16 != null ? inventoryCard16.itemName : "";
+		inventoryCardItemName17 = inventoryCard17 != null ? inventoryCard17.itemName : "";
+		inventoryCardItemName18 = inventoryCard18 != null ? inventoryCard18.itemName : "";
+		inventoryCardItemName19 = inventoryCard19 != null ? inventoryCard19.itemName : "";
+		inventoryCardItemName20 = inventoryCard20 != null ? inventoryCard20.itemName : "";
+		inventoryCardItemName21 = inventoryCard21 != null ? inventoryCard21.itemName : "";
+		inventoryCardItemName22 = inventoryCard22 != null ? inventoryCard22.itemName : "";
+		inventoryCardItemName23 = inventoryCard23 != null ? inventoryCard23.itemName : "";
+		inventoryCardItemName24 = inventoryCard24 != null ? inventoryCard24.itemName : "";
+		inventoryCardItemName25 = inventoryCard25 != null ? inventoryCard25.itemName : "";
+		inventoryCardItemName26 = inventoryCard26 != null ? inventoryCard26.itemName : "";
+		inventoryCardItemName27 = inventoryCard27 != null ? inventoryCard27.itemName : "";
+		inventoryCardItemName28 = inventoryCard28 != null ? inventoryCard28.itemName : "";
+		inventoryCardItemName29 = inventoryCard29 != null ? inventoryCard29.itemName : "";
+		inventoryCardItemName30 = inventoryCard30 != null ? inventoryCard30.itemName : "";
+		inventoryCardItemName31 = inventoryCard31 != null ? inventoryCard31.itemName : "";
+		inventoryCardItemName32 = inventoryCard32 != null ? inventoryCard32.itemName : "";
+		inventoryCardItemName33 = inventoryCard33 != null ? inventoryCard33.itemName : "";
+		inventoryCardItemName34 = inventoryCard34 != null ? inventoryCard34.itemName : "";
+		inventoryCardItemName35 = inventoryCard35 != null ? inventoryCard35.itemName : "";
+		inventoryCardItemName36 = inventoryCard36 != null ? inventoryCard36.itemName : "";
 		return;
 	}
 

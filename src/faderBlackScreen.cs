@@ -65,6 +65,7 @@ public class faderBlackScreen : MonoBehaviour
     public virtual void FastFadeOut()
     {
         this.fastFadeOut = true;
+        this.fadeIn = false;
         base.guiTexture.enabled = true;
     }
 

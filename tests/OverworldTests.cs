@@ -144,15 +144,29 @@ public class OverworldTests
 	}
 
 	[Fact]
-	public void EquipmentReaderCopiesTheSlotItemNames()
+	public void EquipmentReaderCopiesTheSlotItemNamesPastEmptySlots()
 	{
+		// Equipment slot 12 and inventory slots 5-36 start empty.
 		Play.Start("Overworld");
 		equipmentReader reader = Play.Get<equipmentReader>("Inventory");
 		Assert.Equal("plus1", reader.equippedCardItemName1);
-		Assert.Equal("minus6", reader.equippedCardItemName12);
+		Assert.Equal("minus5", reader.equippedCardItemName11);
+		Assert.Equal("", reader.equippedCardItemName12);
 		Assert.Equal("plusMinus2", reader.inventoryCardItemName2);
-		Assert.Equal("empty", reader.inventoryCardItemName36);
+		Assert.Equal("", reader.inventoryCardItemName36);
 		Assert.Equal("0", Play.Get<InventorySlotReader>("Inventory").inventorySlot0.name);
+		// Cards dragged on to later free slots leave slot 1 of each empty; the names follow them.
+		NGUIEquipmentSlot equip1 = Play.Get<NGUIEquipmentSlot>("EquipmentSlots/1");
+		NGUIInventorySlot inv1 = Play.Get<NGUIInventorySlot>("InventorySlots/1");
+		Play.Get<NGUIEquipmentSlot>("EquipmentSlots/12").item = equip1.item;
+		Play.Get<NGUIInventorySlot>("InventorySlots/36").item = inv1.item;
+		equip1.item = null;
+		inv1.item = null;
+		Play.Do("wait 0.1");
+		Assert.Equal("", reader.equippedCardItemName1);
+		Assert.Equal("plus1", reader.equippedCardItemName12);
+		Assert.Equal("", reader.inventoryCardItemName1);
+		Assert.Equal("plusMinus1", reader.inventoryCardItemName36);
 		Assert.Empty(Engine.errors);
 	}
 
