@@ -241,8 +241,7 @@ public static partial class Scenes
 		npcbehavior nb = With<npcbehavior>(npc);
 		foreach (string f in new[] { "idleLeft", "idleRight", "idleUp", "idleDown", "left1", "left2", "right1", "right2", "up1", "up2", "down1", "down2" })
 			typeof(npcbehavior).GetField(f).SetValue(nb, Tex("townsperson " + f));
-		// The talk zone has its own body: npctalk stops the townsperson only when it finds one.
-		GameObject talkzone = Obj("talkzone", npc, typeof(Rigidbody));
+		GameObject talkzone = Obj("talkzone", npc);
 		talkzone.transform.localPosition = Vector3.zero;
 		talkzone.tag = "npc";
 		Col(talkzone, true);

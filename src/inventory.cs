@@ -54,6 +54,11 @@ public class inventory : MonoBehaviour {
     /// between 1 and 16.
     /// </summary>
     public virtual void Update (){
+        // Re-fetches the GUILayer in case the main camera changed, for instance after a level
+        // load, before a click below uses it.
+        if (guiSelect == null){
+            guiSelect = (GUILayer)Camera.main.GetComponent(typeof(GUILayer)); 
+        }
         // The touching flag makes a held touch count once; it only clears when all fingers lift. A
         // mouse click ignores the flag.
         if (Input.GetMouseButtonDown(0) || (Input.touchCount > 0 && touching == false)){
@@ -66,11 +71,6 @@ public class inventory : MonoBehaviour {
             }
         }if (Input.touchCount == 0){
             touching = false;
-        }
-        // Re-fetches the GUILayer in case the main camera changed, for instance after a level
-        // load.
-        if (guiSelect == null){
-            guiSelect = (GUILayer)Camera.main.GetComponent(typeof(GUILayer)); 
         }
         // Key presses to control availability, pretty much you will have to make sure it is moving in directions available.
         if (Input.GetKeyDown("a") || Input.GetKeyDown("left")){

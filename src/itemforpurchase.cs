@@ -12,6 +12,7 @@ public partial class itemforpurchase : MonoBehaviour {
 	public int quantity;// How many of the items will be given.
 	public bool singlePurchase = true;// True: Can only make 1 purchase. False: can make more than one purchases of the same item.
 	public GameObject priceText;
+	private bool keyUsed;// Set by a purchase, cleared each Update: one press buys once, however many physics steps its frame has.
 
 	/// <summary>
 	/// Shows this item's price on priceText, which needs a GUIText.
@@ -28,10 +29,11 @@ public partial class itemforpurchase : MonoBehaviour {
 		if (Input.GetKeyDown("e")){
 			Start();
 		}
+		keyUsed = false;
 	}
 
 	/// <summary>
-	/// The purchase fires only on the frame e goes down while the collider named "Player" stays
+	/// The purchase fires once, on the frame e goes down, while the collider named "Player" stays
 	/// inside the trigger and saved money covers the price.
 	/// </summary>
 	public virtual void OnTriggerStay (Collider other){
@@ -39,7 +41,8 @@ public partial class itemforpurchase : MonoBehaviour {
 		// singlePurchase To setup for an item to be bought once, even if activated more than once.
 		// The others checkpoints will not be accessible if activated.
 		// By removing singlePurchase, you can make it allow players to buy more than once, generally used on healing items, and ammo.
-		if (Input.GetKeyDown("e")  && other.name == "Player" && PlayerPrefs.GetFloat("money") >= price){
+		if (Input.GetKeyDown("e")  && !keyUsed && other.name == "Player" && PlayerPrefs.GetFloat("money") >= price){
+			keyUsed = true;
 			// Single purchases set the count to 1 rather than add, and then deactivate this object
 			// so it can't be bought again.
 			if (singlePurchase == weapon){

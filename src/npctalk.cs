@@ -13,23 +13,30 @@ public class npctalk : MonoBehaviour {
 	private bool talkState;
 	private GameObject inv;
 	private bool touching;
+	private bool keyUsed;
 	
 	public virtual void Start () {
 		talkGUI = GameObject.Find("GUI/talkbg");
 		inv = GameObject.Find("GUI/inventory");
 	}
 	
+	public virtual void Update () {
+		keyUsed = false;
+	}
+	
 	public virtual void OnTriggerStay (Collider other) {
-		// GetKeyDown inside OnTriggerStay only registers on frames where a physics step runs.
-		if (Input.GetKeyDown("e") && other.name == "Player") {
+		// GetKeyDown inside OnTriggerStay only registers on frames where a physics step runs, and
+		// holds for every step of that frame, so keyUsed lets only the first one act on the press.
+		if (Input.GetKeyDown("e") && !keyUsed && other.name == "Player") {
+			keyUsed = true;
 			inv = GameObject.Find("GUI/inventory");
 			// Find does not return inactive objects, so null means the inventory is closed.
 			// Dialogue opens only then.
 			if (inv == null) {
 				SendMessageUpwards("findPlayerDirection", SendMessageOptions.DontRequireReceiver);
 				
-				// This checks this object's rigidbody but stops the parent's rigidbody.
-				if (rigidbody != null && rigidbody.isKinematic == false)
+				// Stops the parent npc's rigidbody, which this trigger belongs to, when physics moves it.
+				if (transform.parent.rigidbody != null && transform.parent.rigidbody.isKinematic == false)
 					transform.parent.rigidbody.velocity = new Vector3(0,0,0);
 					
 				if (talkState == false) {

@@ -146,11 +146,12 @@ public class talkmanager : MonoBehaviour
     }
 
     /// <summary>
-    /// Re-arms all four setters and clears the displays, so the next lineOne starts a fresh
-    /// exchange.
+    /// Stops the typing, re-arms all four setters and clears the displays, so the next lineOne
+    /// starts a fresh exchange.
     /// </summary>
     public virtual void clearStrings()
     {
+        StopAllCoroutines();
         line1GUI.guiText.text = null;
         line2GUI.guiText.text = null;
         line3GUI.guiText.text = null;

@@ -256,7 +256,7 @@ namespace UnityEngine
 			co.owner.coroutines.Remove(co);
 		}
 
-		static void StopAll(MonoBehaviour m)
+		internal static void StopAll(MonoBehaviour m)
 		{
 			foreach (Coroutine co in m.coroutines.ToList()) Finish(co);
 		}
