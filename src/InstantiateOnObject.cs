@@ -13,11 +13,10 @@ public class InstantiateOnObject : MonoBehaviour
 	/// </summary>
 	public IEnumerator Start ()
 	{
-		bool		trueValue					= true;
 		GameObject	card						= (GameObject)Instantiate(specialEffect,transform.position,transform.rotation);
 		card.transform.parent 				= transform;
 		yield return new WaitForSeconds(2.0f);
-		if (destroyCard == trueValue)
+		if (destroyCard)
 			Destroy(gameObject);
 	}
 	
