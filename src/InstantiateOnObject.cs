@@ -13,8 +13,8 @@ public class InstantiateOnObject : MonoBehaviour
 	/// </summary>
 	public IEnumerator Start ()
 	{
-		GameObject	card						= (GameObject)Instantiate(specialEffect,transform.position,transform.rotation);
-		card.transform.parent 				= transform;
+		GameObject	effect						= (GameObject)Instantiate(specialEffect,transform.position,transform.rotation);
+		effect.transform.parent 				= transform;
 		yield return new WaitForSeconds(2.0f);
 		if (destroyCard)
 			Destroy(gameObject);
