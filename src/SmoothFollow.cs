@@ -26,7 +26,6 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
 		float currentRotationAngle = transform.eulerAngles.y;
 		float currentHeight = transform.position.y;
 		UnityEngine.Quaternion currentRotation;
-		UnityEngine.Vector3 tmp2;
 		
 		// Only yaw and height are damped, by damping times deltaTime. For example, 3 × 0.02 = 0.06
 		// closes 6% of the gap per frame. The distance is not damped.
@@ -44,9 +43,8 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
 		tmp.y = currentHeight;
 		transform.position = tmp;
 		
-		tmp2 = target.position;
 		// LookAt comes after positioning so the camera faces the target from its final spot.
-		transform.LookAt(tmp2);
+		transform.LookAt(target.position);
 	}
 	
 	public void Main()
