@@ -10,7 +10,7 @@ public class Boss_js : UnityEngine.MonoBehaviour
 	
 	public void Start()
 	{
-		if ( (bool)GetComponent<UnityEngine.Renderer>() )
+		if ( GetComponent<UnityEngine.Renderer>() )
 		{
 			renderedMesh = GetComponent<UnityEngine.Renderer>();
 		}
@@ -19,7 +19,7 @@ public class Boss_js : UnityEngine.MonoBehaviour
 	public void Update()
 	{
 		// With no Renderer there is no visibility test, so the boss removes itself.
-		if ( !(bool)renderedMesh )
+		if ( !renderedMesh )
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
@@ -27,7 +27,7 @@ public class Boss_js : UnityEngine.MonoBehaviour
 		{
 			// Moves 5 units per second along its own forward axis.
 			transform.Translate(UnityEngine.Vector3.forward*5f*UnityEngine.Time.deltaTime);
-			if ( (bool)playerTransform && renderedMesh.isVisible )
+			if ( playerTransform && renderedMesh.isVisible )
 			{
 				// Fires at most every 1.5 s. For example, after a volley at t=10 the next one
 				// fires once Time.time passes 11.5.

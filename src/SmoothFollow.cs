@@ -17,7 +17,7 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.Vector3 tmp;
 		// With no target the camera stays where it is.
-		if ( !(bool)target )
+		if ( !target )
 		{
 			return;
 		}
