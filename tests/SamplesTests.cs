@@ -1,4 +1,4 @@
-// Jobs S1-S8: the sample scene "Main (JS)". Play.Start runs the first frame (t = 0.02 s), and a
+// The sample scene "Main (JS)". Play.Start runs the first frame (t = 0.02 s), and a
 // frame is 0.02 s, so "wait 1" ends 51 frames in.
 using System;
 using System.Linq;
