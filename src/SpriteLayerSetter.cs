@@ -10,12 +10,11 @@ public class SpriteLayerSetter : MonoBehaviour
 	
 	public void Start()
 	{
-		bool	trueValue							= true;
 		theRenderer								= (Renderer)GetComponent("Renderer");
 		theRenderer.sortingOrder				= spriteLayer;
 		// With staticPosition set, the default, the layer is set once and this component removes
 		// itself. Only a non-static sprite keeps reapplying spriteLayer.
-		if (staticPosition == trueValue)
+		if (staticPosition == true)
 			Destroy(this);
 	}
 

@@ -18,14 +18,13 @@ public class faderBlackScreen : MonoBehaviour
 
     public virtual void Update()
     {
-        var wo = true;
         float a;
         Color b;
         float g;
         Color r;
         float x;
         Color y;
-        if (this.fadeIn == wo)
+        if (this.fadeIn)
         {
             // Alpha drops by half a unit per second, so a fully opaque overlay clears in about two
             // seconds.
@@ -45,7 +44,7 @@ public class faderBlackScreen : MonoBehaviour
                 base.guiTexture.color = r;
             }
         }
-        if (this.fastFadeOut == wo)
+        if (this.fastFadeOut)
         {
             x = base.guiTexture.color.a + Time.deltaTime / 2;
             y = base.guiTexture.color;

@@ -9,13 +9,12 @@ public class loaderCharacter : UnityEngine.MonoBehaviour
 	
 	public void Start()
 	{
-		bool trueVar = true;
 		// characterName must name an active object that carries permanentObjectsManager, or the
 		// next line throws.
 		character = UnityEngine.GameObject.Find(characterName);
 		loaderScript = (permanentObjectsManager) character.GetComponent(typeof(permanentObjectsManager));
 		
-		if ( loaderScript.loadObject == trueVar )
+		if ( loaderScript.loadObject == true )
 		{
 			loaderScript.loadObject = false;
 		}

@@ -60,10 +60,7 @@ public class npcWalkRandomly : MonoBehaviour {
 	/// Also run from Update whenever levelSelecter is null, so it can repeat after a scene change.
 	/// </summary>
 	public void PreparingNPC () {
-		bool idReallyPreferToBeCalledTrue = true;
-
-		
-		if(challenger == idReallyPreferToBeCalledTrue){
+		if(challenger == true){
 			// Challengers persist across loads and skip all of the setup below.
 			GameObject.DontDestroyOnLoad(gameObject);
 		}
@@ -104,7 +101,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			// On return from a battle, the player and the NPC are both placed at the NPC's stored
 			// position.
-			if(loadBattle == idReallyPreferToBeCalledTrue && levelSelecterCurrentScene != 2){
+			if(loadBattle == true && levelSelecterCurrentScene != 2){
 				//SET PLAYER X/Y
 				player.transform.position = new Vector3(positionX, player.transform.position.y, player.transform.position.z);
 				player.transform.position = new Vector3(player.transform.position.x, positionY, player.transform.position.z);
@@ -135,14 +132,14 @@ public class npcWalkRandomly : MonoBehaviour {
 				theRenderer.enabled = true;
 				shadowNPCtheRenderer.enabled = true;
 				
-				if(afterBattleCanMove == idReallyPreferToBeCalledTrue){
+				if(afterBattleCanMove == true){
 					canMove = true;
 					
 					print("NPC is set to move again after coming out of the battle");
 				}
 			}
 			
-			if(loadObject == idReallyPreferToBeCalledTrue){
+			if(loadObject == true){
 				GameObject.DontDestroyOnLoad(gameObject);
 			}
 
@@ -207,8 +204,6 @@ public class npcWalkRandomly : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool idReallyPreferToBeCalledTrue = true;
-		
 		if(challenger == false){
 			
 			if(levelSelecter == null){
@@ -220,7 +215,7 @@ public class npcWalkRandomly : MonoBehaviour {
 				positionX = transform.position.x;
 				positionY = transform.position.y;
 			}
-			if(loadObject == idReallyPreferToBeCalledTrue){
+			if(loadObject == true){
 				GameObject.DontDestroyOnLoad(gameObject);
 			}
 			
@@ -229,7 +224,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			randomTime -= Time.deltaTime;
 			
-			if(walking == idReallyPreferToBeCalledTrue){
+			if(walking == true){
 				
 				animator.SetBool("walking", true);
 				
@@ -411,7 +406,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			// The timer is checked as not-positive, and a new choice is made only after it runs
 			// out.
-			if(canMove == idReallyPreferToBeCalledTrue && !(randomTime >= 0)){
+			if(canMove == true && !(randomTime >= 0)){
 				walkingcalculator = UnityEngine.Random.Range(0, 2);
 				if(walkingcalculator == 0){
 					walking = true;
@@ -433,7 +428,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			// While talking, the NPC faces direction 1 and stands still, overriding any walking
 			// chosen this frame.
-			if(talking == idReallyPreferToBeCalledTrue){
+			if(talking == true){
 				
 				animator.SetInteger("direction", 1);
 				animator.SetBool("walking", false);

@@ -15,13 +15,11 @@ public class objectOrderInLayer : MonoBehaviour {
 
 
 	public void Start () {
-		bool idReallyPreferToBeCalledTrue = true;
-		
 		theRenderer = (Renderer)GetComponent("Renderer");
 		// For example, y = 1.25 with additionalLayer 3 gives (int)(-12.5 + 3) = -9.
 		theRenderer.sortingOrder = (int)(-transform.position.y * 10 + additionalLayer);
 		
-		if(staticPosition == idReallyPreferToBeCalledTrue){
+		if(staticPosition == true){
 			// Static objects compute the order once and then remove only this component.
 			Destroy(this);
 		}

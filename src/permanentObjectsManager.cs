@@ -55,9 +55,6 @@ public class permanentObjectsManager : MonoBehaviour {
 	/// player off and any other level turns it on.
 	/// </summary>
 	public void Awake () {
-		bool idReallyPreferToBeCalledTrue = true;
-
-		
 		player = GameObject.FindWithTag("Player");
 		playerControllerScript = (playerController) player.GetComponent("playerController");
 		
@@ -74,7 +71,7 @@ public class permanentObjectsManager : MonoBehaviour {
 		
 		// The stored battle position is applied only outside the board and the start menu, then
 		// the flag is cleared so it is applied only once.
-		if(loadBattle == idReallyPreferToBeCalledTrue){
+		if(loadBattle == true){
 			if(Application.loadedLevelName != "Board" && Application.loadedLevelName != "StartMenu"){
 				player.transform.position = new Vector3(positionXdata, player.transform.position.y, player.transform.position.z);
 				player.transform.position = new Vector3(player.transform.position.x, positionYdata, player.transform.position.z);
@@ -82,7 +79,7 @@ public class permanentObjectsManager : MonoBehaviour {
 			}
 		}
 		
-		if(loadObject == idReallyPreferToBeCalledTrue){
+		if(loadObject == true){
 			GameObject.DontDestroyOnLoad(gameObject);
 		}
 	

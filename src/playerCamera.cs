@@ -23,12 +23,9 @@ public class playerCamera : MonoBehaviour {
 	
 	
 	public void Update () {
-		bool idReallyPreferToBeCalledTrue = true;
-
-
 		if(target != null){
 
-			if(followHorizontal == idReallyPreferToBeCalledTrue){
+			if(followHorizontal == true){
 
 				// Clamps the camera into the range target ± deadZone; for example, target x 10 and
 				// deadZone 2 keep x between 8 and 12.
@@ -43,7 +40,7 @@ public class playerCamera : MonoBehaviour {
 				}
 
 			}
-			if(followVertical == idReallyPreferToBeCalledTrue){
+			if(followVertical == true){
 
 				// The vertical clamp uses the same deadZone as the horizontal one.
 				if (!(this.transform.position.y < target.transform.position.y + deadZone))
