@@ -17,13 +17,11 @@ public class doorManager : MonoBehaviour {
 			fader.BroadcastMessage ("FastFadeOut", SendMessageOptions.DontRequireReceiver);
 			// Gives the fade a quarter second before the move and scene change.
 			yield return new WaitForSeconds(0.25f);
-			float temp0 = teleportX;
 			Vector3 tempV00 = other.transform.position;
-			tempV00.x = temp0;
+			tempV00.x = teleportX;
 			other.transform.position = tempV00;
-			float temp1 = teleportY;
 			Vector3 tempV01 = other.transform.position;
-			tempV01.y = temp1;
+			tempV01.y = teleportY;
 			other.transform.position = tempV01;
 			// The player is moved before the load, so the position only carries over if the player
 			// object survives the load.

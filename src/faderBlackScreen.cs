@@ -18,19 +18,15 @@ public class faderBlackScreen : MonoBehaviour
 
     public virtual void Update()
     {
-        float a;
         Color b;
-        float g;
         Color r;
-        float x;
         Color y;
         if (this.fadeIn)
         {
             // Alpha drops by half a unit per second, so a fully opaque overlay clears in about two
             // seconds.
-            a = base.guiTexture.color.a - Time.deltaTime / 2;
             b = base.guiTexture.color;
-            b.a = a;
+            b.a = base.guiTexture.color.a - Time.deltaTime / 2;
             base.guiTexture.color = b;
             if (!(base.guiTexture.color.a > (float)0))
             {
@@ -38,17 +34,15 @@ public class faderBlackScreen : MonoBehaviour
                 // Disabling the texture once alpha reaches zero stops an invisible overlay from
                 // covering the screen.
                 base.guiTexture.enabled = false;
-                g = 0;
                 r = base.guiTexture.color;
-                r.a = g;
+                r.a = 0;
                 base.guiTexture.color = r;
             }
         }
         if (this.fastFadeOut)
         {
-            x = base.guiTexture.color.a + Time.deltaTime / 2;
             y = base.guiTexture.color;
-            y.a = x;
+            y.a = base.guiTexture.color.a + Time.deltaTime / 2;
             base.guiTexture.color = y;
             // Darkening stops at half alpha, about one second from clear, then hands back to
             // fadeIn so the screen lightens again.
