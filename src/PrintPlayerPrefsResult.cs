@@ -21,17 +21,17 @@ public class PrintPlayerPrefsResult : UnityEngine.MonoBehaviour
 			int array_length = array.Length;
 			while ( (array_i < array_length) )
 			{
-				string key = (string) array[array_i];
+				string key = array[array_i];
 				// HasKey is checked first because the Get calls return a default for a missing
 				// key, which would look like a stored value.
 				if ( UnityEngine.PlayerPrefs.HasKey(key) )
 				{
 					string val = UnityEngine.PlayerPrefs.GetString(key);
-					print((((("KEY: " + key) + " = ") + val) as string));
+					print("KEY: " + key + " = " + val);
 				}
 				else
 				{
-					print(("PLAYERPREFS STRING DOES NOT EXIST: " + key) as string);
+					print("PLAYERPREFS STRING DOES NOT EXIST: " + key);
 				}
 				array_i++;
 				continue;
@@ -45,16 +45,16 @@ public class PrintPlayerPrefsResult : UnityEngine.MonoBehaviour
 			int array2_length = array2.Length;
 			while ( (array2_i < array2_length) )
 			{
-				string key = (string) array2[array2_i];
+				string key = array2[array2_i];
 				if ( UnityEngine.PlayerPrefs.HasKey(key) )
 				{
 					// A key saved with another type reads back as the default.
 					float val = UnityEngine.PlayerPrefs.GetFloat(key);
-					print((((("KEY: " + key) + " = ") + val) as string));
+					print("KEY: " + key + " = " + val);
 				}
 				else
 				{
-					print(("PLAYERPREFS FLOAT DOES NOT EXIST: " + key) as string);
+					print("PLAYERPREFS FLOAT DOES NOT EXIST: " + key);
 				}
 				array2_i++;
 				continue;
@@ -68,15 +68,15 @@ public class PrintPlayerPrefsResult : UnityEngine.MonoBehaviour
 			int array3_length = array3.Length;
 			while ( (array3_i < array3_length) )
 			{
-				string key = (string) array3[array3_i];
+				string key = array3[array3_i];
 				if ( UnityEngine.PlayerPrefs.HasKey(key) )
 				{
 					int val = UnityEngine.PlayerPrefs.GetInt(key);
-					print((((("KEY: " + key) + " = ") + val) as string));
+					print("KEY: " + key + " = " + val);
 				}
 				else
 				{
-					print(("PLAYERPREFS INT DOES NOT EXIST: " + key) as string);
+					print("PLAYERPREFS INT DOES NOT EXIST: " + key);
 				}
 				array3_i++;
 				continue;

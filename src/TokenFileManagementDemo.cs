@@ -26,7 +26,7 @@ public class TokenFileManagementDemo : UnityEngine.MonoBehaviour
 		if ( (((typeof(DialogUI) as object) == (null as object)) == false) && DialogUI.ended )
 		{
 			//1
-			UnityEngine.GUILayout.Label(((" 1) Set Save Slot - Current Save Prefix = " + currentSaveSlot)) as string);
+			UnityEngine.GUILayout.Label(" 1) Set Save Slot - Current Save Prefix = " + currentSaveSlot);
 			UnityEngine.GUILayout.BeginHorizontal();
 			// Each slot button changes both the API prefix and currentSaveSlot. They must change
 			// together or the label and log lines name the wrong slot.
@@ -117,17 +117,17 @@ public class TokenFileManagementDemo : UnityEngine.MonoBehaviour
 				if ( UnityEngine.GUILayout.Button("Save Tokens To Slot") )
 				{
 					// The slot named here comes from currentSaveSlot, not from DialogUI.
-					UnityEngine.Debug.Log(("Saving Tokens To Slot: " + currentSaveSlot) as string);
+					UnityEngine.Debug.Log("Saving Tokens To Slot: " + currentSaveSlot);
 					DialogUI.API_SaveTokensToDisk();
 				}
 				if ( UnityEngine.GUILayout.Button("Load Tokens From Slot") )
 				{
-					UnityEngine.Debug.Log(("Loading Tokens From Slot: " + currentSaveSlot) as string);
+					UnityEngine.Debug.Log("Loading Tokens From Slot: " + currentSaveSlot);
 					DialogUI.API_LoadTokensFromDisk();
 				}
 				if ( UnityEngine.GUILayout.Button("Delete Tokens From Slot") )
 				{
-					UnityEngine.Debug.Log(("Deleting Tokens From Slot: " + currentSaveSlot) as string);
+					UnityEngine.Debug.Log("Deleting Tokens From Slot: " + currentSaveSlot);
 					DialogUI.API_DeleteTokensFromDisk();
 				}
 				UnityEngine.GUILayout.EndHorizontal();

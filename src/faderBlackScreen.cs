@@ -28,7 +28,7 @@ public class faderBlackScreen : MonoBehaviour
             b = base.guiTexture.color;
             b.a = base.guiTexture.color.a - Time.deltaTime / 2;
             base.guiTexture.color = b;
-            if (!(base.guiTexture.color.a > (float)0))
+            if (!(base.guiTexture.color.a > 0))
             {
                 this.fadeIn = false;
                 // Disabling the texture once alpha reaches zero stops an invisible overlay from
@@ -46,7 +46,7 @@ public class faderBlackScreen : MonoBehaviour
             base.guiTexture.color = y;
             // Darkening stops at half alpha, about one second from clear, then hands back to
             // fadeIn so the screen lightens again.
-            if (!(((float)base.guiTexture.color.a) < (float)0.5))
+            if (!(base.guiTexture.color.a < 0.5f))
             {
                 this.fadeOut = false;
                 this.fadeIn = true;
