@@ -82,7 +82,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			shadowNPCtheRenderer = (Renderer)shadowNPC.GetComponent("Renderer");
 
 			// Scene number 2 is the board; the NPC is hidden, frozen and moved to x = 55.
-			if(levelSelecterCurrentScene == 2){
+			if(levelSelecterCurrentScene == board){
 				canMove = false;
 				theRenderer.enabled = false;
 				print("loaded level 'Board', disabling sprite renderer and halting NPC movement");
@@ -101,7 +101,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			// On return from a battle, the player and the NPC are both placed at the NPC's stored
 			// position.
-			if(loadBattle == true && levelSelecterCurrentScene != 2){
+			if(loadBattle == true && levelSelecterCurrentScene != board){
 				//SET PLAYER X/Y
 				player.transform.position = new Vector3(positionX, player.transform.position.y, player.transform.position.z);
 				player.transform.position = new Vector3(player.transform.position.x, positionY, player.transform.position.z);
@@ -144,7 +144,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			}
 
 		
-			if(levelSelecterCurrentScene == 2){
+			if(levelSelecterCurrentScene == board){
 				canMove = false;
 				theRenderer.enabled = false;
 				print("loaded level 'Board', disabling sprite renderer and halting NPC movement");
