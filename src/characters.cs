@@ -132,7 +132,7 @@ public class bat : MonoBehaviour
 	public Texture bat2;
 
 	//variables
-	public int health = (int) 2f;
+	public int health = 2;
 	private float distance;
 	private float zdistance;
 	private GameObject target;

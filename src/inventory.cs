@@ -67,7 +67,7 @@ public class inventory : MonoBehaviour {
             if (guiSelect.HitTest(Input.mousePosition) != null){
                 // The hit element's name is passed as is; names not of the form "slot1".."slot16"
                 // change nothing but may still play the sound.
-                makeSelection((string)(guiSelect.HitTest(Input.mousePosition)).name);
+                makeSelection(guiSelect.HitTest(Input.mousePosition).name);
             }
         }if (Input.touchCount == 0){
             touching = false;
