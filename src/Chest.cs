@@ -46,8 +46,7 @@ public class chest : MonoBehaviour
   {
     // The key check runs every physics step while the player stays inside, so canCollect must go
     // false before the yield or a second press could loot twice.
-    var on = (bool)true;
-    if(Input.GetKeyDown ("e") && other.name == "Player" && canCollect == on)
+    if(Input.GetKeyDown ("e") && other.name == "Player" && canCollect)
   {
     if(t1Quantity > 0) giveTreasureOne();
     if(t2Quantity > 0) giveTreasureTwo();

@@ -23,10 +23,9 @@ public class fader : MonoBehaviour
   }
   public virtual void Update()
   {
-    var on = (bool)true;
     float alpha;
     Color t;
-    if(fadeIn == on)
+    if(fadeIn)
     {
       // Fade-in lowers alpha by 0.5 per second; on reaching 0 the texture is hidden and alpha
       // clamped to exactly 0.
@@ -44,7 +43,7 @@ public class fader : MonoBehaviour
         guiTexture.color = t;
       }
     }
-    if(fastFadeOut == on)
+    if(fastFadeOut)
     {
       // Rises at 2 per second; fastFadeOut is never reset here, so alpha keeps climbing until the
       // scene reloads.
@@ -55,7 +54,7 @@ public class fader : MonoBehaviour
       if(guiTexture.color.a >= 0.5f)
         fadeOut = false;
     }
-    if(gameOver == on)
+    if(gameOver)
     {
       alpha = guiTexture.color.a + Time.deltaTime;
       t = guiTexture.color;

@@ -37,7 +37,6 @@ public partial class itemforpurchase : MonoBehaviour {
 	/// inside the trigger and saved money covers the price.
 	/// </summary>
 	public virtual void OnTriggerStay (Collider other){
-		var weapon = true; // To make dependent on collision and activation through key/button to purchase
 		// singlePurchase To setup for an item to be bought once, even if activated more than once.
 		// The others checkpoints will not be accessible if activated.
 		// By removing singlePurchase, you can make it allow players to buy more than once, generally used on healing items, and ammo.
@@ -45,7 +44,7 @@ public partial class itemforpurchase : MonoBehaviour {
 			keyUsed = true;
 			// Single purchases set the count to 1 rather than add, and then deactivate this object
 			// so it can't be bought again.
-			if (singlePurchase == weapon){
+			if (singlePurchase){
 				// Remove money and add item to the array.
 				PlayerPrefs.SetFloat(itemId, 1);
 				// Message to remove money
