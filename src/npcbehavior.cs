@@ -55,7 +55,7 @@ public class npcbehavior : MonoBehaviour {
 		// Height follows depth so that lower-screen objects sit higher for draw order. Example: z
 		// = 20 gives y = -20/10000 + 0.5 = 0.498, and z = -20 gives 0.502.
 		float depth = -transform.position.z / 10000 + 0.5f;
-		transform.position  = new Vector3 (transform.position.x, depth = depth, transform.position.z);
+		transform.position  = new Vector3 (transform.position.x, depth, transform.position.z);
 
 		// At 6 per second, the four frames take about two thirds of a second. The counter is
 		// wrapped only inside a moving branch, so it keeps growing while the npc stands still.

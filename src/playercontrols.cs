@@ -42,7 +42,7 @@ public class playercontrols : MonoBehaviour {
 	public virtual void Update () {						//update
 		// The same depth-to-height rule the npcs use.
 		float depth = -transform.position.z / 10000 + 0.5f;
-		transform.position  = new Vector3 (transform.position.x, depth = depth, transform.position.z);
+		transform.position  = new Vector3 (transform.position.x, depth, transform.position.z);
 
 		if (isTalking == false) {						//if we aren't talking to anyone...
 			if (invEnabled == false) {					//if the inventory manager isn't on...
