@@ -36,9 +36,8 @@ public class chest : MonoBehaviour
       transform.parent.renderer.material.mainTexture = chestOpen;
       // Depth sorting: y is derived from z, e.g. z = 2000 gives y = -0.2 + 0.5 = 0.3, so nearer
       // objects sit higher.
-      var newPositionDT = -transform.position.z/10000 + 0.5f;
       Vector3 tempp = transform.parent.localPosition;
-      tempp.y = newPositionDT;
+      tempp.y = -transform.position.z/10000 + 0.5f;
       transform.parent.localPosition = tempp;
     }
   }
@@ -56,9 +55,8 @@ public class chest : MonoBehaviour
       PlayerPrefs.SetFloat(chestId, 1);
       transform.parent.renderer.material.mainTexture = chestOpen;
       yield return new WaitForSeconds (0.5f);
-      var newPositionDT = -transform.position.z/10000 + 0.5f;
       Vector3 tempp = transform.parent.localPosition;
-      tempp.y = newPositionDT;
+      tempp.y = -transform.position.z/10000 + 0.5f;
       transform.parent.localPosition = tempp;
   }
   }

@@ -21,14 +21,12 @@ public class doormanager : MonoBehaviour
       // Gives the fade a quarter second before moving the player and loading, so the jump is
       // hidden.
       yield return new WaitForSeconds(0.25f);
-    var newPositionTele = teleportX;
     // Only x and z change; y keeps its depth-sorting value.
     Vector3 temp = other.transform.position;
-    temp.x = newPositionTele;
+    temp.x = teleportX;
     other.transform.position = temp;
-    var newPositionTele1 = teleportZ;
     Vector3 temp1 = other.transform.position;
-    temp1.z = newPositionTele1;
+    temp1.z = teleportZ;
     other.transform.position = temp1;
     Application.LoadLevel(sceneName);
     }

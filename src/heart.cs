@@ -13,9 +13,8 @@ public class heart : MonoBehaviour
   public virtual void Update()
   {
     // Same z-to-y depth sort as chests, reapplied every frame as the pickup moves.
-    var newPositionDT = -transform.position.z/10000+0.5f;
     Vector3 tempp = transform.position;
-    tempp.y = newPositionDT;
+    tempp.y = -transform.position.z/10000+0.5f;
     transform.position = tempp;
     if(target != null)
     {

@@ -12,9 +12,8 @@ public class magic : MonoBehaviour {
 
 	public virtual void Update (){
 		// Height follows depth: at z 0 y is 0.5, at z 1000 it is 0.4.
-		var newRotation = -transform.position.z / 10000 + 0.5f;
 		var newPosition = transform.position;
-		newPosition.y = newRotation;
+		newPosition.y = -transform.position.z / 10000 + 0.5f;
 		// Keeps horizontally, regardless of location going towards or away from the camera.
 		// Only association to where it is facing.
 		transform.position = newPosition;
