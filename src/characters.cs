@@ -204,19 +204,16 @@ public class bat : MonoBehaviour
 
 			if(colorCounter > .125f)
 			{
-				int tempval = 1;
 				Color tempColor = renderer.material.color;
-				tempColor.r = tempval;
+				tempColor.r = 1;
 				renderer.material.color = tempColor;
 				
-				tempval = 1;
 				tempColor = renderer.material.color;
-				tempColor.g = tempval;
+				tempColor.g = 1;
 				renderer.material.color = tempColor;
 
-				tempval = 1;
 				tempColor = renderer.material.color;
-				tempColor.b = tempval;
+				tempColor.b = 1;
 				renderer.material.color = tempColor;
 			}
 		}
@@ -227,19 +224,16 @@ public class bat : MonoBehaviour
 		audio.PlayOneShot(hurtSound);
 
 		//show it has been hit
-		int tempval = 1;
 		Color tempColor = renderer.material.color;
-		tempColor.r = tempval;
+		tempColor.r = 1;
 		renderer.material.color = tempColor;
 
-		tempval = 0;
 		tempColor = renderer.material.color;
-		tempColor.g = tempval;
+		tempColor.g = 0;
 		renderer.material.color = tempColor;
 
-		tempval = 0;
 		tempColor = renderer.material.color;
-		tempColor.b = tempval;
+		tempColor.b = 0;
 		renderer.material.color = tempColor;
 		// Restarting the timer makes every new hit keep the flash for another full 0.125 s.
 		colorCounter = 0;
@@ -472,14 +466,12 @@ public class blob : MonoBehaviour
 
 			if(colorCounter > .25f)
 			{
-				float tempval = 1;
 				Color tempColor = renderer.material.color;
-				tempColor.r = tempval;
+				tempColor.r = 1;
 				renderer.material.color = tempColor;
 				
-				tempval = 1;
 				tempColor = renderer.material.color;
-				tempColor.b = tempval;
+				tempColor.b = 1;
 				renderer.material.color = tempColor;
 			}
 		}
@@ -490,14 +482,12 @@ public class blob : MonoBehaviour
 		//stop, change color, and make a sound
 		audio.PlayOneShot(hurtSound);
 
-		float tempval = 0.5f;
 		Color tempColor = renderer.material.color;
-		tempColor.r = tempval;
+		tempColor.r = 0.5f;
 		renderer.material.color = tempColor;
 		
-		tempval = 0.5f;
 		tempColor = renderer.material.color;
-		tempColor.b = tempval;
+		tempColor.b = 0.5f;
 		renderer.material.color = tempColor;
 
 		colorCounter = 0;
