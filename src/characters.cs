@@ -634,17 +634,15 @@ public class camerafollow : MonoBehaviour
 				// deadZone 3 the camera x stays between 7 and 13.
 				if(this.transform.position.x >= target.transform.position.x + deadZone)
 				{
-					float tempVal = target.transform.position.x + deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.x = tempVal;
+					tempPosition.x = target.transform.position.x + deadZone;
 					this.transform.position = tempPosition;
 				}
 
 				if(this.transform.position.x <= target.transform.position.x - deadZone)
 				{
-					float tempVal = target.transform.position.x - deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.x = tempVal;
+					tempPosition.x = target.transform.position.x - deadZone;
 					this.transform.position = tempPosition;
 				}
 			}
@@ -654,17 +652,15 @@ public class camerafollow : MonoBehaviour
 			{
 				if(this.transform.position.z >= target.transform.position.z + deadZone)
 				{
-					float tempVal = target.transform.position.z + deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.z = tempVal;
+					tempPosition.z = target.transform.position.z + deadZone;
 					this.transform.position = tempPosition;
 				}
 
 				if(this.transform.position.z <= target.transform.position.z - deadZone)
 				{
-					float tempVal = target.transform.position.z - deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.z = tempVal;
+					tempPosition.z = target.transform.position.z - deadZone;
 					this.transform.position = tempPosition;
 				}
 			}
