@@ -51,7 +51,7 @@ public class playerweapons : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Facing: 1 left, 2 right, 3 up, 4 down, matching the offsets in useDir.
+	/// Facing: 1 right, 2 left, 3 up, 4 down, matching the offsets in useDir.
 	/// </summary>
 	public void  getDir(int dir){
 		direction = dir;
