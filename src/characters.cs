@@ -132,7 +132,7 @@ public class bat : MonoBehaviour
 	public Texture bat2;
 
 	//variables
-	public int health = (int) 2f;
+	public int health = 2;
 	private float distance;
 	private float zdistance;
 	private GameObject target;
@@ -204,19 +204,16 @@ public class bat : MonoBehaviour
 
 			if(colorCounter > .125f)
 			{
-				int tempval = 1;
 				Color tempColor = renderer.material.color;
-				tempColor.r = tempval;
+				tempColor.r = 1;
 				renderer.material.color = tempColor;
 				
-				tempval = 1;
 				tempColor = renderer.material.color;
-				tempColor.g = tempval;
+				tempColor.g = 1;
 				renderer.material.color = tempColor;
 
-				tempval = 1;
 				tempColor = renderer.material.color;
-				tempColor.b = tempval;
+				tempColor.b = 1;
 				renderer.material.color = tempColor;
 			}
 		}
@@ -227,19 +224,16 @@ public class bat : MonoBehaviour
 		audio.PlayOneShot(hurtSound);
 
 		//show it has been hit
-		int tempval = 1;
 		Color tempColor = renderer.material.color;
-		tempColor.r = tempval;
+		tempColor.r = 1;
 		renderer.material.color = tempColor;
 
-		tempval = 0;
 		tempColor = renderer.material.color;
-		tempColor.g = tempval;
+		tempColor.g = 0;
 		renderer.material.color = tempColor;
 
-		tempval = 0;
 		tempColor = renderer.material.color;
-		tempColor.b = tempval;
+		tempColor.b = 0;
 		renderer.material.color = tempColor;
 		// Restarting the timer makes every new hit keep the flash for another full 0.125 s.
 		colorCounter = 0;
@@ -472,14 +466,12 @@ public class blob : MonoBehaviour
 
 			if(colorCounter > .25f)
 			{
-				float tempval = 1;
 				Color tempColor = renderer.material.color;
-				tempColor.r = tempval;
+				tempColor.r = 1;
 				renderer.material.color = tempColor;
 				
-				tempval = 1;
 				tempColor = renderer.material.color;
-				tempColor.b = tempval;
+				tempColor.b = 1;
 				renderer.material.color = tempColor;
 			}
 		}
@@ -490,14 +482,12 @@ public class blob : MonoBehaviour
 		//stop, change color, and make a sound
 		audio.PlayOneShot(hurtSound);
 
-		float tempval = 0.5f;
 		Color tempColor = renderer.material.color;
-		tempColor.r = tempval;
+		tempColor.r = 0.5f;
 		renderer.material.color = tempColor;
 		
-		tempval = 0.5f;
 		tempColor = renderer.material.color;
-		tempColor.b = tempval;
+		tempColor.b = 0.5f;
 		renderer.material.color = tempColor;
 
 		colorCounter = 0;
@@ -644,17 +634,15 @@ public class camerafollow : MonoBehaviour
 				// deadZone 3 the camera x stays between 7 and 13.
 				if(this.transform.position.x >= target.transform.position.x + deadZone)
 				{
-					float tempVal = target.transform.position.x + deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.x = tempVal;
+					tempPosition.x = target.transform.position.x + deadZone;
 					this.transform.position = tempPosition;
 				}
 
 				if(this.transform.position.x <= target.transform.position.x - deadZone)
 				{
-					float tempVal = target.transform.position.x - deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.x = tempVal;
+					tempPosition.x = target.transform.position.x - deadZone;
 					this.transform.position = tempPosition;
 				}
 			}
@@ -664,17 +652,15 @@ public class camerafollow : MonoBehaviour
 			{
 				if(this.transform.position.z >= target.transform.position.z + deadZone)
 				{
-					float tempVal = target.transform.position.z + deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.z = tempVal;
+					tempPosition.z = target.transform.position.z + deadZone;
 					this.transform.position = tempPosition;
 				}
 
 				if(this.transform.position.z <= target.transform.position.z - deadZone)
 				{
-					float tempVal = target.transform.position.z - deadZone;
 					Vector3 tempPosition = this.transform.position;
-					tempPosition.z = tempVal;
+					tempPosition.z = target.transform.position.z - deadZone;
 					this.transform.position = tempPosition;
 				}
 			}
