@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The start menu's arcade progress, challenger matches and leaving a match (jobs C3, C6, C14's save, C15).</summary>
+/// <summary>The start menu's arcade progress, challenger matches and leaving a match.</summary>
 public class ArcadeTests
 {
 	/// <summary>Decides a round of the match on the table: the player wins it or loses it.</summary>

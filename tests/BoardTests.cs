@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The free-play card table, from the start menu through a match (jobs C2, C4-C10, C12, C13, C16, C18).</summary>
+/// <summary>The free-play card table, from the start menu through a match.</summary>
 public class BoardTests
 {
 	[Fact]

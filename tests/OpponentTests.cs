@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The opponent's turn, match end, the table's test buttons and the older deal paths (jobs C11, C14, C17, C19, C20).</summary>
+/// <summary>The opponent's turn, match end, the table's test buttons and the older deal paths.</summary>
 public class OpponentTests
 {
 	[Fact]
