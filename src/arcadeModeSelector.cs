@@ -22,32 +22,31 @@ public class arcadeModeSelector : MonoBehaviour
 	/// </summary>
 	public void Awake() 
     {
-    	bool	trueValue							= true;
     	gameManager 								= GameObject.Find("gameManager");
 		script 										= gameManager.GetComponent<deal_CardsV2>();
 		// Survives scene loads, but Awake runs once, so script keeps pointing at the first manager
 		// it found.
 		DontDestroyOnLoad(gameObject); 
 		
-		if (match3Balanced == trueValue)
+		if (match3Balanced)
 		{
 			script.match3Balanced					= true;
 			script.Match3();
 		}
 		
-		if (match5Balanced == trueValue)
+		if (match5Balanced)
 		{
 			script.match5Balanced					= true;
 			script.Match5();
 		}
 		
-		if (match7Balanced == trueValue)
+		if (match7Balanced)
 		{
 			script.match7Balanced					= true;
 			script.Match7();
 		}
 		
-		if (match9Balanced == trueValue)
+		if (match9Balanced)
 		{
 			script.match9Balanced					= true;
 			script.Match9();

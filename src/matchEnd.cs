@@ -27,9 +27,6 @@ public class matchEnd : MonoBehaviour {
 
 	public void Start(){
 
-		// Compared against the manager's win flags below, so they must be exactly true to match.
-		bool idReallyPreferToBeCalledTrue = true;
-
 		//GET THE GAME MANAGER GAMEOBJECT
 		theGameManager = GameObject.Find("gameManager");
 		//WE STORE THIS OBJECT'S COMPONENT FOR THIS SCRIPT IN OUR VARIABLE
@@ -46,10 +43,10 @@ public class matchEnd : MonoBehaviour {
 			
 			// A loss by the player clears the opponent's won flags here, and a player win sets
 			// them, so these copies record the player's result rather than the opponent's.
-			if(script.opponentWinGame == idReallyPreferToBeCalledTrue){
+			if(script.opponentWinGame){
 				managerOpponentJustWonMatch = false;
 				managerOpponentWonMatch = false;
-			}else if(script.playerWinGame == idReallyPreferToBeCalledTrue){
+			}else if(script.playerWinGame){
 				managerOpponentJustWonMatch = true;
 				managerOpponentWonMatch = true;
 			}
@@ -84,8 +81,6 @@ public class matchEnd : MonoBehaviour {
 	/// otherwise it loads scene index 1.
 	/// </summary>
 	public void OnClick() {
-		bool shallRestartChallengerModeAfterQuitting = true;
-
 		//IF OPPONENT HAS OVERWORLD DOUBLE BATTLE SETTING ON, OR A PLAYER EXITS, BRING PLAYER TO OVERWORLD
 		if(GameObject.Find ("NPCimportData") != null || GameObject.FindWithTag ("Player") != null){
 			
@@ -98,7 +93,7 @@ public class matchEnd : MonoBehaviour {
 		}
 		// The scene load above is requested first, then the player and opponent are destroyed in
 		// challenger mode.
-		if (challengerModeActive == shallRestartChallengerModeAfterQuitting){
+		if (challengerModeActive){
 			script.DestroyPlayerAndOpponent();
 		}
 	}

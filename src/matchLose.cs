@@ -30,7 +30,6 @@ public class matchLose : MonoBehaviour {
 	public void Start () {
 		
 
-		bool idReallyPreferToBeCalledTrue = true;
 		//GET THE GAME MANAGER GAMEOBJECT
 		theGameManager = GameObject.Find("gameManager");
 		//WE STORE THIS OBJECT'S COMPONENT FOR THIS SCRIPT IN OUR VARIABLE
@@ -45,10 +44,10 @@ public class matchLose : MonoBehaviour {
 
 			// A loss by the player clears the opponent's won flags here, and a player win sets
 			// them.
-			if(script.opponentWinGame == idReallyPreferToBeCalledTrue){
+			if(script.opponentWinGame){
 				managerOpponentJustWonMatch = false;
 				managerOpponentWonMatch = false;
-			}else if(script.playerWinGame == idReallyPreferToBeCalledTrue){
+			}else if(script.playerWinGame){
 				managerOpponentJustWonMatch = true;
 				managerOpponentWonMatch = true;
 			}

@@ -10,16 +10,15 @@ public class startWindowTabs : UnityEngine.MonoBehaviour
 	
 	public void OnClick()
 	{
-		bool trueVar = true;
 		// The flags are checked independently. If both are set, free play ends up shown because
 		// its call runs last.
-		if ( arcadeTab == trueVar )
+		if ( arcadeTab )
 		{
 			startWindowControllerScript.ArcadeMode();
 			print("swtiching tabs to arcade mode");
 		}
 		
-		if ( freePlayTab == trueVar )
+		if ( freePlayTab )
 		{
 			startWindowControllerScript.FreePlayMode();
 			print("swtiching tabs to free play mode");

@@ -25,14 +25,12 @@ public class switchCards : MonoBehaviour
 	/// </summary>
 	public void Update ()
 	{
-		bool	fulltrue						= true;
-		if (script.lockplayer == fulltrue)	btn.isEnabled = false;
+		if (script.lockplayer)	btn.isEnabled = false;
 		else if (!script.lockplayer)		btn.isEnabled = true;
 	}
 	
 	public void OnClick ()
 	{
-		bool	cardPositive					= true;
 		// switcher false means the plus panel is showing. Each click shows the other panel and
 		// inverts the flag, so after any click exactly one panel is active.
 		if (!switcher)
@@ -42,7 +40,7 @@ public class switchCards : MonoBehaviour
 			switcher							= true;
 			print("minusCard is now active");
 		}
-		else if (switcher == cardPositive)
+		else if (switcher)
 		{
 			plusCardPanel.SetActive 			(true);
 			minusCardPanel.SetActive			(false);

@@ -22,8 +22,7 @@ public class switchCardsSpecial : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool	fulltrue						= true;
-		if (script.lockplayer == fulltrue)	btn.isEnabled = false;
+		if (script.lockplayer)	btn.isEnabled = false;
 		else if (!script.lockplayer)		btn.isEnabled = true;
 	}
 	
@@ -33,7 +32,6 @@ public class switchCardsSpecial : MonoBehaviour
 	/// </summary>
 	public void OnClick ()
 	{
-		bool	cardPositive					= true;
 		// The flag records which panel is active, so the first click shows secondCardPanel unless
 		// switcher was preset in the inspector.
 		if (!switcher)
@@ -44,7 +42,7 @@ public class switchCardsSpecial : MonoBehaviour
 			switcher							= true;
 			print("firstCard is now active");
 		}
-		else if (switcher == cardPositive)
+		else if (switcher)
 		{
 			displayCardPanel.SetActive 			(false);
 			firstCardPanel.SetActive			(true);
