@@ -154,15 +154,13 @@ public partial class deal_CardsV2 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator PlayerCardPosition()
     {
-        bool yes = true;
-
         totalRoundsPlayed = totalRoundsPlayed + 1;
 
         // Waits two seconds only on the very first deal while all nine player slots are open and
         // some match mode is balanced.
         if (totalRoundsPlayed == 1 && playerCardOpen.Count == 9)
         {
-        	if (match3Balanced == yes || match5Balanced == yes || match7Balanced == yes || match9Balanced == yes)
+        	if (match3Balanced || match5Balanced || match7Balanced || match9Balanced)
         	{
         		yield return new WaitForSeconds(2);
         		print("IMPORTANT MESSAGE");

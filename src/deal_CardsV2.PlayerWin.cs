@@ -11,8 +11,6 @@ public partial class deal_CardsV2 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator PlayerWin()
     {
-        // Always true, so each "== z" test is the same as testing the flag for true.
-        bool z = true;
         // Both locks are set before the first yield, so input stays locked through every wait
         // below. This method never clears them.
         lockplayerall = true;
@@ -56,7 +54,7 @@ public partial class deal_CardsV2 : MonoBehaviour
         playerScore++;
         // The match flags are checked in the order 3, 5, 7, 9, and only the first one that is true
         // is used. If none is true, no slot is marked, but the streak code at the end still runs.
-        if (match3 == z)
+        if (match3)
         {
             if (playerScore == 1)
             {
@@ -90,7 +88,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                     StartCoroutine(WinPanel3());
                     // A taunt only plays if no opponent text is already showing. Otherwise it is
                     // skipped, not queued.
-                    if (haveOpponent == z && opponentTextActive == false)
+                    if (haveOpponent && opponentTextActive == false)
                     {
                         StartCoroutine(TextFadeIn());
                         print("fading in text");
@@ -124,7 +122,7 @@ public partial class deal_CardsV2 : MonoBehaviour
         }
         else
         {
-            if (match5 == z)
+            if (match5)
             {       
                 if (playerScore == 1)
                 {
@@ -159,7 +157,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                             // round3 limits this line to one showing per match length that reaches
                             // it. The flag is set before the yield, so a second call during the
                             // wait cannot show the line again.
-                            if (haveOpponent == z && opponentTextActive == false && round3 == false)
+                            if (haveOpponent && opponentTextActive == false && round3 == false)
                             {
                                 round3 = true;
                                 StartCoroutine(TextFadeIn());
@@ -181,7 +179,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                 print("player score = 4");
                                 playerAboutToWin = true;
                                 StartCoroutine(WinPanel5());
-                                if (haveOpponent == z && opponentTextActive == false)
+                                if (haveOpponent && opponentTextActive == false)
                                 {
                                     StartCoroutine(TextFadeIn());
                                     print("fading in text");
@@ -215,7 +213,7 @@ public partial class deal_CardsV2 : MonoBehaviour
             }
             else
             {
-                if (match7 == z)
+                if (match7)
                 {            
                     if (playerScore == 1)
                     {
@@ -247,7 +245,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                 playerScore3.renderer.material.color = Color.red;
                                 print("player score = 3");
                                 StartCoroutine(WinPanel7());
-                                if (haveOpponent == z && opponentTextActive == false && round3 == false)
+                                if (haveOpponent && opponentTextActive == false && round3 == false)
                                 {
                                     round3 = true;
                                     StartCoroutine(TextFadeIn());
@@ -281,7 +279,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                         StartCoroutine(WinPanel7());
                                         // round5 works like round3: it is set before the yield, so
                                         // this line shows at most once while the flag stays true.
-                                        if (haveOpponent == z && opponentTextActive == false && round5 == false)
+                                        if (haveOpponent && opponentTextActive == false && round5 == false)
                                         {
                                             round5 = true;
                                             StartCoroutine(TextFadeIn());
@@ -303,7 +301,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                             print("player score = 6");
                                             playerAboutToWin = true;
                                             StartCoroutine(WinPanel7());
-                                            if (haveOpponent == z && opponentTextActive == false)
+                                            if (haveOpponent && opponentTextActive == false)
                                             {
                                                 StartCoroutine(TextFadeIn());
                                                 print("fading in text");
@@ -336,7 +334,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                 }
                 else
                 {
-                    if (match9 == z)
+                    if (match9)
                     {          
                         if (playerScore == 1)
                         {
@@ -368,7 +366,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                     playerScore3.renderer.material.color = Color.red;
                                     print("player score = 3");
                                     StartCoroutine(WinPanel9());
-                                    if (haveOpponent == z && opponentTextActive == false && round3 == false)
+                                    if (haveOpponent && opponentTextActive == false && round3 == false)
                                     {
                                         round3 = true;
                                         StartCoroutine(TextFadeIn());
@@ -400,7 +398,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                             playerScore5.renderer.material.color = Color.red;
                                             print("player score = 5");
                                             StartCoroutine(WinPanel9());
-                                            if (haveOpponent == z && opponentTextActive == false && round5 == false)
+                                            if (haveOpponent && opponentTextActive == false && round5 == false)
                                             {
                                                 round5 = true;
                                                 StartCoroutine(TextFadeIn());
@@ -435,7 +433,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                                     // round7 works like round3: it is set before the
                                                     // yield, so this line shows at most once while the
                                                     // flag stays true.
-                                                    if (haveOpponent == z && opponentTextActive == false && round7 == false)
+                                                    if (haveOpponent && opponentTextActive == false && round7 == false)
                                                     {
                                                         round7 = true;
                                                         StartCoroutine(TextFadeIn());
@@ -457,7 +455,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                                                         print("player score = 8");
                                                         playerAboutToWin = true;
                                                         StartCoroutine(WinPanel9());
-                                                        if (haveOpponent == z && opponentTextActive == false)
+                                                        if (haveOpponent && opponentTextActive == false)
                                                         {
                                                             StartCoroutine(TextFadeIn());
                                                             print("fading in text");
@@ -499,7 +497,7 @@ public partial class deal_CardsV2 : MonoBehaviour
         // true. If they ran first, a first win would be counted as a repeat. Example over three
         // wins: the first win goes through the block below and sets the streak to 1, the second
         // win brings it to 2 here, and the third win brings it to 3 and marks the NPC upset.
-        if (playerWonLastRound == z)
+        if (playerWonLastRound)
         {
             // This branch is the only place in this method that clears the loss streak.
             playerLoseInARow = 0;
@@ -519,7 +517,7 @@ public partial class deal_CardsV2 : MonoBehaviour
                 NPCLose3TimesRow = true;
                 NPCUpset = true;
                 print("NPC has lost 3 times in a row or more");
-                if (haveOpponent == z && opponentLoseThree == false && opponentTextActive == false)
+                if (haveOpponent && opponentLoseThree == false && opponentTextActive == false)
                 {
                     // The flag is set before the yield, so the line cannot play twice while it is
                     // on screen.
