@@ -15,14 +15,11 @@ public partial class opponentSideDeck : MonoBehaviour
 	public IEnumerator AwakeGame()
 	{
 		{
-			// Every mode check compares against this boxed true with Equals, so only an exact true
-			// passes.
-			Boolean boolTrue = true;
-			if (arcadeMode.Equals(boolTrue))
+			if (arcadeMode)
 			{
 				// The three-round mix is 4 cards: one TieBreaker, one Yellow, one BlueRed and one
 				// PlusMinus, in that order, at position31 to position34.
-				if (script.match3Balanced.Equals(boolTrue))
+				if (script.match3Balanced)
 				{
 					// Exactly one of the four opponent balanced flags is set in each branch, so
 					// they always mirror the single match mode picked here.
@@ -103,7 +100,7 @@ public partial class opponentSideDeck : MonoBehaviour
 				{
 					// The five-round mix is 8 cards: three BlueRed, two PlusMinus, one TieBreaker
 					// and two Yellow, at position51 to position58.
-					if (script.match5Balanced.Equals(boolTrue))
+					if (script.match5Balanced)
 					{
 						match3OpBalanced = false;
 						match5OpBalanced = true;
@@ -216,7 +213,7 @@ public partial class opponentSideDeck : MonoBehaviour
 					{
 						// The seven-round mix is 10 cards: four BlueRed, two PlusMinus, one
 						// TieBreaker and three Yellow, at position71 to position80.
-						if (script.match7Balanced.Equals(boolTrue))
+						if (script.match7Balanced)
 						{
 							match3OpBalanced = false;
 							match5OpBalanced = false;
@@ -355,7 +352,7 @@ public partial class opponentSideDeck : MonoBehaviour
 						{
 							// The nine-round mix is 12 cards: four BlueRed, three PlusMinus, two
 							// TieBreaker and three Yellow, at position91 to position102.
-							if (script.match9Balanced.Equals(boolTrue))
+							if (script.match9Balanced)
 							{
 								match3OpBalanced = false;
 								match5OpBalanced = false;
