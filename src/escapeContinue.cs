@@ -13,7 +13,7 @@ public class escapeContinue : MonoBehaviour
         theGameManager = GameObject.Find("gameManager");
         // Assumes a scene object named "gameManager" carrying deal_CardsV2; if either is missing,
         // the lookup or the cast fails at start.
-        theGameManagerScript = (deal_CardsV2)(Component)theGameManager.GetComponent(typeof(deal_CardsV2));
+        theGameManagerScript = (deal_CardsV2)theGameManager.GetComponent(typeof(deal_CardsV2));
     }
 
     public virtual void OnClick()
