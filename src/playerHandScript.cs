@@ -15,6 +15,6 @@ public class playerHandScript : MonoBehaviour
     {
         // Every call adds another child, so repeated clicks stack several cards under the same
         // pPos1.
-        GameObject summonedCard = NGUITools.AddChild(pPos1, theCard);
+        NGUITools.AddChild(pPos1, theCard);
     }
 }
