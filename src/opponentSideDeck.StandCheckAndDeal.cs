@@ -12,7 +12,7 @@ public partial class opponentSideDeck : MonoBehaviour
 	/// Decides whether the opponent stands after its turn, checking the rules top to bottom so the
 	/// first match wins. Every branch ends by handing the turn to the player.
 	/// </summary>
-	IEnumerator OpponentSideDestroyAfterRound()
+	IEnumerator DecideOpponentStand()
 	{
 		// If the opponent already stood, nothing is re-evaluated; it only waits a second before
 		// the player's turn.
@@ -89,7 +89,7 @@ public partial class opponentSideDeck : MonoBehaviour
 	/// <summary>
 	/// Deals four random side cards to the opponent, one per slot, pausing waitTime between them.
 	/// </summary>
-	public IEnumerator OpponentSideDealSell()
+	public IEnumerator DealFourOpponentSideCards()
 	{
 		//card1
 		if(sideOpponentCards.Count == 0)
