@@ -36,72 +36,72 @@ public class opponentBlueCard : MonoBehaviour
             clone = (GameObject)Instantiate(thiscard, script.dPos1.transform.position, transform.rotation);
             clone.name = "opponentOne";
             script.children.Add(clone);
-            int a = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + a;
+            int card1Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card1Value;
         }
         if (script.OpponentCardOpen.Count == 8)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos2.transform.position, transform.rotation);
             clone.name = "opponentTwo";
             script.children.Add(clone);
-            int b = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + b;
+            int card2Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card2Value;
         }
         if (script.OpponentCardOpen.Count == 7)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos3.transform.position, transform.rotation);
             clone.name = "opponentThree";
             script.children.Add(clone);
-            int g = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + g;
+            int card3Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card3Value;
         }
         if (script.OpponentCardOpen.Count == 6)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos4.transform.position, transform.rotation);
             clone.name = "opponentFour";
             script.children.Add(clone);
-            int r = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + r;
+            int card4Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card4Value;
         }
         if (script.OpponentCardOpen.Count == 5)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos5.transform.position, transform.rotation);
             clone.name = "opponentFive";
             script.children.Add(clone);
-            int x = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + x;
+            int card5Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card5Value;
         }
         if (script.OpponentCardOpen.Count == 4)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos6.transform.position, transform.rotation);
             clone.name = "opponentSix";
             script.children.Add(clone);
-            int y = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + y;
+            int card6Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card6Value;
         }
         if (script.OpponentCardOpen.Count == 3)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos7.transform.position, transform.rotation);
             clone.name = "opponentSeven";
             script.children.Add(clone);
-            int z = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + z;
+            int card7Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card7Value;
         }
         if (script.OpponentCardOpen.Count == 2)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos8.transform.position, transform.rotation);
             clone.name = "opponentEight";
             script.children.Add(clone);
-            int aS = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + aS;
+            int card8Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card8Value;
         }
         if (script.OpponentCardOpen.Count == 1)
         {
             clone = (GameObject)Instantiate(thiscard, script.dPos9.transform.position, transform.rotation);
             clone.name = "opponentNine";
             script.children.Add(clone);
-            int by = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
-            script.opponentsHand = script.opponentsHand + by;
+            int card9Value = ((card_Value)clone.GetComponent(typeof(card_Value))).cardNumber;
+            script.opponentsHand = script.opponentsHand + card9Value;
         }
         // Takes the entry at index 1 out while two or more are left; at the last slot the
         // nine-card rule is checked instead, as the other card scripts do.
