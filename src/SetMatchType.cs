@@ -50,54 +50,53 @@ public class SetMatchType : MonoBehaviour
 	/// </summary>
 	public void setMatch()
 	{
-		bool	bool3							= true;
-		if (booleanMatch3 == bool3)
+		if (booleanMatch3)
 		{
 			script.match3						= true;
 			script.Match3();
 			script.StartCoroutine(script.StartGame());
 		}
-		else if (booleanMatch5 == bool3)
+		else if (booleanMatch5)
 		{
 			script.match5						= true; 
 			script.Match5();
 			script.StartCoroutine(script.StartGame());
 		}
-		else if (booleanMatch7 == bool3)
+		else if (booleanMatch7)
 		{
 			script.match7						= true;
 			script.Match7();
 			script.StartCoroutine(script.StartGame());
 		}
-		else if (booleanMatch9 == bool3)
+		else if (booleanMatch9)
 		{
 			script.match9						= true;
 			script.Match9();
 			script.StartCoroutine(script.StartGame());
 		}
 		
-		else if (booleanMatchBalanced3 == bool3)
+		else if (booleanMatchBalanced3)
 		{
 			script.match3						= true;
 			script.match3Balanced				= true;
 			script.Match3();
 			script.StartCoroutine(script.StartGame());
 		}
-		else if (booleanMatchBalanced5 == bool3)
+		else if (booleanMatchBalanced5)
 		{
 			script.match5						= true;
 			script.match5Balanced				= true;
 			script.Match5();
 			script.StartCoroutine(script.StartGame());
 		}
-		else if (booleanMatchBalanced7 == bool3)
+		else if (booleanMatchBalanced7)
 		{
 			script.match7						= true;
 			script.match7Balanced				= true;
 			script.Match7();
 			script.StartCoroutine(script.StartGame());	
 		}
-		else if (booleanMatchBalanced9 == bool3)
+		else if (booleanMatchBalanced9)
 		{
 			script.match9						= true;
 			script.match9Balanced				= true;
