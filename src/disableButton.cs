@@ -4,8 +4,8 @@ using UnityEngine;
 public class disableButton : MonoBehaviour {
 	// Use this for initialization
 	public virtual void  Start (){
-		UIButton tempGO = (UIButton)gameObject.GetComponent (typeof(UIButton));
-		tempGO.isEnabled = false;
+		UIButton button = (UIButton)gameObject.GetComponent (typeof(UIButton));
+		button.isEnabled = false;
 	}
 	// Update is called once per frame
 	public virtual void  Update (){}
