@@ -15,7 +15,7 @@ public class AdventureTests
 	static Texture Shown(string name) { return Play.Get<Renderer>(name).material.mainTexture; }
 
 	[Fact]
-	public void A1_MenuButtonsStartOrResetStart()
+	public void MenuButtonsStartOrResetStart()
 	{
 		Play.Start("menu");
 		PlayerPrefs.SetFloat("money", 7);
@@ -30,7 +30,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A2_RootKeptAndHiddenOnlyOnTheMenu()
+	public void RootKeptAndHiddenOnlyOnTheMenu()
 	{
 		Play.Start("menu");
 		Assert.NotNull(GameObject.Find("permanentobjects"));
@@ -46,7 +46,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A3_PlayerWalksAndAnimates()
+	public void PlayerWalksAndAnimates()
 	{
 		Begin();
 		Play.Do("key d 10");
@@ -69,7 +69,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A4_InventoryOpensSelectsAndCloses()
+	public void InventoryOpensSelectsAndCloses()
 	{
 		Play.Start("menu");
 		PlayerPrefs.SetFloat("bow", 1);
@@ -91,7 +91,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A5_SwordBowWandAndPotionEachWork()
+	public void SwordBowWandAndPotionEachWork()
 	{
 		// A saved game continued: the slot is already chosen, bow, wand and a potion are owned.
 		Play.Start("menu");
@@ -118,7 +118,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A6_EnemyHurtsAndAHeartHeals()
+	public void EnemyHurtsAndAHeartHeals()
 	{
 		Begin();
 		Play.Do("touch Player stonemonster", "wait 0.4", "part Player stonemonster");
@@ -131,7 +131,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A7_DeathFadesAndComesBackHome()
+	public void DeathFadesAndComesBackHome()
 	{
 		Begin();
 		ToTown();
@@ -153,7 +153,7 @@ public class AdventureTests
 	static void Strike(string target) { Play.Do("key space", "touch sword " + target, "part sword " + target, "wait 0.3"); }
 
 	[Fact]
-	public void A8_EnemiesWakeChaseHopFlashAndDropLoot()
+	public void EnemiesWakeChaseHopFlashAndDropLoot()
 	{
 		Begin();
 		ToTown();
@@ -184,7 +184,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A8_OneSwingHitsOnce()
+	public void OneSwingHitsOnce()
 	{
 		Begin();
 		ToTown();
@@ -195,7 +195,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A9_GemsScatterFlyToThePlayerAndPay()
+	public void GemsScatterFlyToThePlayerAndPay()
 	{
 		Begin();
 		Play.Do("key a 10", "touch Player chestzone", "key e", "wait 0.02");
@@ -210,7 +210,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A10_ChestOpensOnce()
+	public void ChestOpensOnce()
 	{
 		Begin();
 		Play.Do("touch Player chestzone", "key e");
@@ -226,7 +226,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A11_ShopSellsForGemMoney()
+	public void ShopSellsForGemMoney()
 	{
 		Begin();
 		Play.Do("touch Player chestzone", "key e", "touch Player gem(Clone)");
@@ -251,7 +251,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A12_TownspersonTalksTypingEveryLine()
+	public void TownspersonTalksTypingEveryLine()
 	{
 		Begin();
 		ToTown();
@@ -279,7 +279,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A13_DoorOpensFadesAndLeadsOut()
+	public void DoorOpensFadesAndLeadsOut()
 	{
 		Begin();
 		Play.Do("touch Player doorzone");
@@ -299,7 +299,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A14_FaderFadesIn()
+	public void FaderFadesIn()
 	{
 		Begin();
 		GUITexture fade = Play.Get<GUITexture>("fader");
@@ -312,7 +312,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A15_MusicChangesWithTheScene()
+	public void MusicChangesWithTheScene()
 	{
 		Begin();
 		AudioSource music = Play.Get<AudioSource>("musicmanager");
@@ -327,7 +327,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void A16_CameraFollowsPropsSitByDepthBlacksmithIdles()
+	public void CameraFollowsPropsSitByDepthBlacksmithIdles()
 	{
 		Begin();
 		Assert.Equal(0.4f, Play.Get<Transform>("table").position.y, 4);
