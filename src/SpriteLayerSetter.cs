@@ -14,7 +14,7 @@ public class SpriteLayerSetter : MonoBehaviour
 		theRenderer.sortingOrder				= spriteLayer;
 		// With staticPosition set, the default, the layer is set once and this component removes
 		// itself. Only a non-static sprite keeps reapplying spriteLayer.
-		if (staticPosition == true)
+		if (staticPosition)
 			Destroy(this);
 	}
 

@@ -14,7 +14,7 @@ public class loaderCharacter : UnityEngine.MonoBehaviour
 		character = UnityEngine.GameObject.Find(characterName);
 		loaderScript = (permanentObjectsManager) character.GetComponent(typeof(permanentObjectsManager));
 		
-		if ( loaderScript.loadObject == true )
+		if ( loaderScript.loadObject )
 		{
 			loaderScript.loadObject = false;
 		}

@@ -60,7 +60,7 @@ public class npcWalkRandomly : MonoBehaviour {
 	/// Also run from Update whenever levelSelecter is null, so it can repeat after a scene change.
 	/// </summary>
 	public void PreparingNPC () {
-		if(challenger == true){
+		if(challenger){
 			// Challengers persist across loads and skip all of the setup below.
 			GameObject.DontDestroyOnLoad(gameObject);
 		}
@@ -101,7 +101,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			// On return from a battle, the player and the NPC are both placed at the NPC's stored
 			// position.
-			if(loadBattle == true && levelSelecterCurrentScene != board){
+			if(loadBattle && levelSelecterCurrentScene != board){
 				//SET PLAYER X/Y
 				player.transform.position = new Vector3(positionX, player.transform.position.y, player.transform.position.z);
 				player.transform.position = new Vector3(player.transform.position.x, positionY, player.transform.position.z);
@@ -132,14 +132,14 @@ public class npcWalkRandomly : MonoBehaviour {
 				theRenderer.enabled = true;
 				shadowNPCtheRenderer.enabled = true;
 				
-				if(afterBattleCanMove == true){
+				if(afterBattleCanMove){
 					canMove = true;
 					
 					print("NPC is set to move again after coming out of the battle");
 				}
 			}
 			
-			if(loadObject == true){
+			if(loadObject){
 				GameObject.DontDestroyOnLoad(gameObject);
 			}
 
@@ -215,7 +215,7 @@ public class npcWalkRandomly : MonoBehaviour {
 				positionX = transform.position.x;
 				positionY = transform.position.y;
 			}
-			if(loadObject == true){
+			if(loadObject){
 				GameObject.DontDestroyOnLoad(gameObject);
 			}
 			
@@ -224,7 +224,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			randomTime -= Time.deltaTime;
 			
-			if(walking == true){
+			if(walking){
 				
 				animator.SetBool("walking", true);
 				
@@ -406,7 +406,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			// The timer is checked as not-positive, and a new choice is made only after it runs
 			// out.
-			if(canMove == true && !(randomTime >= 0)){
+			if(canMove && !(randomTime >= 0)){
 				walkingcalculator = UnityEngine.Random.Range(0, 2);
 				if(walkingcalculator == 0){
 					walking = true;
@@ -428,7 +428,7 @@ public class npcWalkRandomly : MonoBehaviour {
 			
 			// While talking, the NPC faces direction 1 and stands still, overriding any walking
 			// chosen this frame.
-			if(talking == true){
+			if(talking){
 				
 				animator.SetInteger("direction", 1);
 				animator.SetBool("walking", false);

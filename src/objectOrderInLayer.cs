@@ -19,7 +19,7 @@ public class objectOrderInLayer : MonoBehaviour {
 		// For example, y = 1.25 with additionalLayer 3 gives (int)(-12.5 + 3) = -9.
 		theRenderer.sortingOrder = (int)(-transform.position.y * 10 + additionalLayer);
 		
-		if(staticPosition == true){
+		if(staticPosition){
 			// Static objects compute the order once and then remove only this component.
 			Destroy(this);
 		}

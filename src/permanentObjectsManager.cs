@@ -71,7 +71,7 @@ public class permanentObjectsManager : MonoBehaviour {
 		
 		// The stored battle position is applied only outside the board and the start menu, then
 		// the flag is cleared so it is applied only once.
-		if(loadBattle == true){
+		if(loadBattle){
 			if(Application.loadedLevelName != "Board" && Application.loadedLevelName != "StartMenu"){
 				player.transform.position = new Vector3(positionXdata, player.transform.position.y, player.transform.position.z);
 				player.transform.position = new Vector3(player.transform.position.x, positionYdata, player.transform.position.z);
@@ -79,7 +79,7 @@ public class permanentObjectsManager : MonoBehaviour {
 			}
 		}
 		
-		if(loadObject == true){
+		if(loadObject){
 			GameObject.DontDestroyOnLoad(gameObject);
 		}
 	

@@ -25,7 +25,7 @@ public class playerCamera : MonoBehaviour {
 	public void Update () {
 		if(target != null){
 
-			if(followHorizontal == true){
+			if(followHorizontal){
 
 				// Clamps the camera into the range target ± deadZone; for example, target x 10 and
 				// deadZone 2 keep x between 8 and 12.
@@ -40,7 +40,7 @@ public class playerCamera : MonoBehaviour {
 				}
 
 			}
-			if(followVertical == true){
+			if(followVertical){
 
 				// The vertical clamp uses the same deadZone as the horizontal one.
 				if (!(this.transform.position.y < target.transform.position.y + deadZone))
